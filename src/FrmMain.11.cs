@@ -30,7 +30,7 @@ namespace WindowsFormsApplication_AirSet
 			// below.
 			if (!this.NFC_V2.IsOpen())
 			{
-				label_STATUS.Text = FrmMain.str_Err3;
+				label_STATUS.Text = str_Err3;
 				this.bInform_NFC_Write_Stop = true;
 			}
 			// The abort path sets the stage to 0 and does not restart the timer. Stage 0 matches
@@ -49,7 +49,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				this.set_ok_flag(false);
 				this.NFC_V2.offline_reset();
-				label_STATUS.Text = FrmMain.str_Sync + "  0%";
+				label_STATUS.Text = str_Sync + "  0%";
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 100;
 				tmr_nfc_v2_offline_save.Start();
@@ -62,7 +62,7 @@ namespace WindowsFormsApplication_AirSet
 				{
 					this.NFC_V2.offline_write_name(this.profile_name);
 				}
-				label_STATUS.Text = FrmMain.str_Sync + " 5%";
+				label_STATUS.Text = str_Sync + " 5%";
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 100;
 				tmr_nfc_v2_offline_save.Start();
@@ -102,7 +102,7 @@ namespace WindowsFormsApplication_AirSet
 					this.wr_block_str = 18;
 					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
 				}
-				label_STATUS.Text = FrmMain.str_Sync + " 10%";
+				label_STATUS.Text = str_Sync + " 10%";
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 100;
 				tmr_nfc_v2_offline_save.Start();
@@ -120,13 +120,13 @@ namespace WindowsFormsApplication_AirSet
 				if (dimMode == 11)
 				{
 					dimMode = frmTmr.GetModeNFC();
-					frmTmr.GetConfig(dimMode, ref FrmMain.TsDimLev, ref FrmMain.TsDimTim, ref FrmMain.TsSlewRate);
+					frmTmr.GetConfig(dimMode, ref TsDimLev, ref TsDimTim, ref TsSlewRate);
 					for (byte i = 0; i < 6; i = (byte)(i + 1))
 					{
-						double level = (double)FrmMain.TsDimLev[(int)i];
+						double level = (double)TsDimLev[(int)i];
 						level *= 1024.0;
 						level /= 100.0;
-						FrmMain.TsDimLev[(int)i] = (ushort)level;
+						TsDimLev[(int)i] = (ushort)level;
 					}
 					// Mode 14 stores only the first five times divided by 100, so 3600 becomes 36.
 					if (dimMode == 14)
@@ -134,9 +134,9 @@ namespace WindowsFormsApplication_AirSet
 						byte i = 0;
 						while (i < 5)
 						{
-							double time = (double)FrmMain.TsDimTim[(int)i];
+							double time = (double)TsDimTim[(int)i];
 							time /= 100.0;
-							FrmMain.TsDimTim[(int)i] = (ushort)time;
+							TsDimTim[(int)i] = (ushort)time;
 							i += 1;
 						}
 					}
@@ -166,30 +166,30 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[index++] = byte.MaxValue;
 					// Level/time pairs alternate big-endian: six levels, five times, then the slew
 					// rate at bytes 26-27. Only mode 15 adds the midnight byte at 28.
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimLev[0] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimLev[0];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimTim[0] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimTim[0];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimLev[1] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimLev[1];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimTim[1] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimTim[1];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimLev[2] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimLev[2];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimTim[2] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimTim[2];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimLev[3] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimLev[3];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimTim[3] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimTim[3];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimLev[4] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimLev[4];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimTim[4] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimTim[4];
-					this.tbuf[index++] = (byte)((int)FrmMain.TsDimLev[5] >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsDimLev[5];
-					this.tbuf[index++] = (byte)(FrmMain.TsSlewRate >> 8);
-					this.tbuf[index++] = (byte)FrmMain.TsSlewRate;
+					this.tbuf[index++] = (byte)((int)TsDimLev[0] >> 8);
+					this.tbuf[index++] = (byte)TsDimLev[0];
+					this.tbuf[index++] = (byte)((int)TsDimTim[0] >> 8);
+					this.tbuf[index++] = (byte)TsDimTim[0];
+					this.tbuf[index++] = (byte)((int)TsDimLev[1] >> 8);
+					this.tbuf[index++] = (byte)TsDimLev[1];
+					this.tbuf[index++] = (byte)((int)TsDimTim[1] >> 8);
+					this.tbuf[index++] = (byte)TsDimTim[1];
+					this.tbuf[index++] = (byte)((int)TsDimLev[2] >> 8);
+					this.tbuf[index++] = (byte)TsDimLev[2];
+					this.tbuf[index++] = (byte)((int)TsDimTim[2] >> 8);
+					this.tbuf[index++] = (byte)TsDimTim[2];
+					this.tbuf[index++] = (byte)((int)TsDimLev[3] >> 8);
+					this.tbuf[index++] = (byte)TsDimLev[3];
+					this.tbuf[index++] = (byte)((int)TsDimTim[3] >> 8);
+					this.tbuf[index++] = (byte)TsDimTim[3];
+					this.tbuf[index++] = (byte)((int)TsDimLev[4] >> 8);
+					this.tbuf[index++] = (byte)TsDimLev[4];
+					this.tbuf[index++] = (byte)((int)TsDimTim[4] >> 8);
+					this.tbuf[index++] = (byte)TsDimTim[4];
+					this.tbuf[index++] = (byte)((int)TsDimLev[5] >> 8);
+					this.tbuf[index++] = (byte)TsDimLev[5];
+					this.tbuf[index++] = (byte)(TsSlewRate >> 8);
+					this.tbuf[index++] = (byte)TsSlewRate;
 					if (dimMode == 15)
 					{
 						this.tbuf[index++] = midnight;
@@ -212,7 +212,7 @@ namespace WindowsFormsApplication_AirSet
 				// on the first tick, so nothing is written.
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 50%";
+					label_STATUS.Text = str_Sync + " 50%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -303,7 +303,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 60%";
+					label_STATUS.Text = str_Sync + " 60%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -329,23 +329,23 @@ namespace WindowsFormsApplication_AirSet
 					// The 14 CLO levels go to the 1024 scale. Times 1-12 are capped at 50 and then
 					// multiplied by 1000, so 60 becomes 50000, which still fits 16 bits. Times 0
 					// and 13 are not scaled.
-					frmCLO.GetConfig(ref FrmMain.CLO_DimLev, ref FrmMain.CLO_DimTim);
+					frmCLO.GetConfig(ref CLO_DimLev, ref CLO_DimTim);
 					byte i = 0;
 					while (i < 14)
 					{
-						decimal level = FrmMain.CLO_DimLev[(int)i];
+						decimal level = CLO_DimLev[(int)i];
 						level *= 1024;
 						level /= 100;
-						FrmMain.CLO_DimLev[(int)i] = level;
+						CLO_DimLev[(int)i] = level;
 						i += 1;
 					}
 					for (i = 1; i < 13; i = (byte)(i + 1))
 					{
-						if (FrmMain.CLO_DimTim[(int)i] > 50)
+						if (CLO_DimTim[(int)i] > 50)
 						{
-							FrmMain.CLO_DimTim[(int)i] = 50;
+							CLO_DimTim[(int)i] = 50;
 						}
-						FrmMain.CLO_DimTim[(int)i] *= 1000;
+						CLO_DimTim[(int)i] *= 1000;
 					}
 				}
 				for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
@@ -356,10 +356,10 @@ namespace WindowsFormsApplication_AirSet
 				// only when CLO is enabled.
 				for (byte i = 0; i < 7; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)(i * 4)] = (byte)((ushort)FrmMain.CLO_DimLev[(int)i] >> 8);
-					this.tbuf[(int)(i * 4 + 1)] = (byte)(ushort)FrmMain.CLO_DimLev[(int)i];
-					this.tbuf[(int)(i * 4 + 2)] = (byte)(FrmMain.CLO_DimTim[(int)i] >> 8);
-					this.tbuf[(int)(i * 4 + 3)] = (byte)FrmMain.CLO_DimTim[(int)i];
+					this.tbuf[(int)(i * 4)] = (byte)((ushort)CLO_DimLev[(int)i] >> 8);
+					this.tbuf[(int)(i * 4 + 1)] = (byte)(ushort)CLO_DimLev[(int)i];
+					this.tbuf[(int)(i * 4 + 2)] = (byte)(CLO_DimTim[(int)i] >> 8);
+					this.tbuf[(int)(i * 4 + 3)] = (byte)CLO_DimTim[(int)i];
 				}
 				if (cLOEna)
 				{
@@ -378,7 +378,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 80%";
+					label_STATUS.Text = str_Sync + " 80%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -405,10 +405,10 @@ namespace WindowsFormsApplication_AirSet
 				// Entries 7-13 go to blocks 56-63. This record has no enable byte.
 				for (byte i = 0; i < 7; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)(i * 4)] = (byte)((ushort)FrmMain.CLO_DimLev[(int)(i + 7)] >> 8);
-					this.tbuf[(int)(i * 4 + 1)] = (byte)(ushort)FrmMain.CLO_DimLev[(int)(i + 7)];
-					this.tbuf[(int)(i * 4 + 2)] = (byte)(FrmMain.CLO_DimTim[(int)(i + 7)] >> 8);
-					this.tbuf[(int)(i * 4 + 3)] = (byte)FrmMain.CLO_DimTim[(int)(i + 7)];
+					this.tbuf[(int)(i * 4)] = (byte)((ushort)CLO_DimLev[(int)(i + 7)] >> 8);
+					this.tbuf[(int)(i * 4 + 1)] = (byte)(ushort)CLO_DimLev[(int)(i + 7)];
+					this.tbuf[(int)(i * 4 + 2)] = (byte)(CLO_DimTim[(int)(i + 7)] >> 8);
+					this.tbuf[(int)(i * 4 + 3)] = (byte)CLO_DimTim[(int)(i + 7)];
 				}
 				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
 				this.wr_block_str = 56;
@@ -423,7 +423,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 90%";
+					label_STATUS.Text = str_Sync + " 90%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -605,7 +605,7 @@ namespace WindowsFormsApplication_AirSet
 				{
 					// Several stages repeat the same percentage, so the progress text does not
 					// advance on every stage.
-					label_STATUS.Text = FrmMain.str_Sync + " 90%";
+					label_STATUS.Text = str_Sync + " 90%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -696,7 +696,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 90%";
+					label_STATUS.Text = str_Sync + " 90%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -776,7 +776,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 95%";
+					label_STATUS.Text = str_Sync + " 95%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -853,7 +853,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 95%";
+					label_STATUS.Text = str_Sync + " 95%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process += 1;
 				}
@@ -914,7 +914,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				if (this.wr_block_str > this.wr_block_end)
 				{
-					label_STATUS.Text = FrmMain.str_Sync + " 95%";
+					label_STATUS.Text = str_Sync + " 95%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
 					this.bStatus_NFC_Write_In_Process++;
 				}
@@ -937,7 +937,7 @@ namespace WindowsFormsApplication_AirSet
 				// Only this call commits the staged offline image. The earlier block writes are
 				// staged only.
 				this.NFC_V2.offline_save();
-				label_STATUS.Text = FrmMain.str_Sync + "100%";
+				label_STATUS.Text = str_Sync + "100%";
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 200;
 				tmr_nfc_v2_offline_save.Start();
@@ -953,7 +953,7 @@ namespace WindowsFormsApplication_AirSet
 			this.set_ok_flag(true);
 			this.NFC_V2.reset();
 			this.bInform_NFC_Write_Stop = true;
-			label_STATUS.Text = FrmMain.str_Sync_End;
+			label_STATUS.Text = str_Sync_End;
 			this.bStatus_NFC_Write_In_Process = 1;
 			this.tmr_nfc_v2_offline_save.Interval = 1;
 			tmr_nfc_v2_offline_save.Start();

@@ -7,6 +7,8 @@ using FEIG;
 using System.Xml;
 using OBIDISC4NET;
 using Telerik.WinControls;
+using PROXDLL;
+using lormeZa_DLL_OBID_4NET_API.NFC_V2;
 
 namespace WindowsFormsApplication_AirSet
 {
@@ -112,49 +114,6 @@ namespace WindowsFormsApplication_AirSet
         byte wr_block_end  = 0;
         byte HW_Rev_Read;
 
-        private IContainer components;
-        private Label label_STATUS;
-        private ToolTip toolTip1;
-        private System.Windows.Forms.Timer tmr_nfc_Write;
-        private System.Windows.Forms.Timer tmr_nfc_Read;
-        private ColorDialog colorDialog;
-        private System.Windows.Forms.Timer tmr_Connect;
-        private Label lab_status;
-        private OpenFileDialog openFileDialog;
-        private SaveFileDialog saveFileDialog;
-        private Panel panel_home;
-        private ToolStrip toolStrip1;
-        private ToolStripButton tBtn_nfc;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripButton tBtn_Load;
-        private ToolStripButton tBtn_Save;
-        private ToolStripSeparator toolStripSeparator2;
-        private ToolStripButton tBtn_Read;
-        private ToolStripButton tBtn_Write;
-        private ToolStripButton tBtn_Stop;
-        private ToolStrip toolStrip2;
-        private ToolStripButton tBtn_TMR;
-        private ToolStripButton tBtn_CLO;
-        private ToolStripButton tBtn_OTP;
-        private ToolStripButton tBtn_D4i;
-        private PictureBox pictureBox1;
-        private Button bt_Lang_Swt;
-        private Panel panel1;
-        private ToolStripSeparator toolStripSeparator3;
-        private Label lab_TotalSetNum;
-        private System.Windows.Forms.Timer tmr_usb_Read;
-        private System.Windows.Forms.Timer tmr_usb_Write;
-        private PictureBox pictureBox_frmHelp;
-        private ToolStripButton tBtn_wire;
-        private System.Windows.Forms.Timer tmr_nfc_v2_read;
-        private System.Windows.Forms.Timer tmr_nfc_v2_write;
-        private ToolStripSeparator toolStripSeparator4;
-        private ToolStripButton tBn_OffLine_Save;
-        private System.Windows.Forms.Timer tmr_nfc_v2_offline_save;
-        private ToolStripButton tBtn_DAL;
-        private ToolStripButton tBtn_DMX;
-        private System.Windows.Forms.Timer tmr_nfc_cpr30_read;
-        private System.Windows.Forms.Timer tmr_nfc_cpr30_write;
 
         public FrmMain()
         {
