@@ -62,7 +62,11 @@ namespace Telerik.WinControls.UI
         public bool ShowButtons { get; set; }
         public string ThemeName { get; set; }
         public Size ThumbSize { get; set; }
-        public new Enumerations.TickStyles TickStyle { get; set; }
+        public new Enumerations.TickStyles TickStyle
+        {
+            get { return (Enumerations.TickStyles)base.TickStyle; }
+            set { base.TickStyle = (TickStyle)value; }
+        }
     }
 
     /// <summary>The sender of RadToggleSwitch.ValueChanged.</summary>
