@@ -1,0 +1,134 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication_AirSet.Tests
+{
+    /// <summary>
+    /// Starts FrmMain as Program does, on a copy of the example driver file, answering the
+    /// programmer choice (and the Gen2 port) the way a user would, and pumps its messages.
+    /// </summary>
+    sealed class App : IDisposable
+    {
+        public readonly FrmMain Main;
+        public readonly string DriverFile;
+        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+        Func<Form, bool> answer;
+
+        public static string Dir
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        public App(DialogResult choice, bool keepConfig = false)
+        {
+            Environment.CurrentDirectory = Dir;
+            if (!keepConfig)
+            {
+                File.Delete(Path.Combine(Dir, "Config.xml"));
+            }
+            DriverFile = Path.Combine(Path.GetTempPath(), "airset-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.Copy(Path.Combine(Dir, "driver-example.txt"), DriverFile);
+            Environment.SetEnvironmentVariable("AIRSET_DRIVER_FILE", DriverFile);
+
+            Answer(f =>
+            {
+                if (f is FormHelp2)
+                {
+                    f.DialogResult = choice;
+                    return true;
+                }
+                if (f is PrgNfcV2cfg)
+                {
+                    f.Controls.Find("cBox_Port", true)[0].Text = "/dev/ttyS0";
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                }
+                return false;
+            });
+            answerer.Interval = 20;
+            answerer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && answer(f))
+                    {
+                        break;
+                    }
+                }
+            };
+            answerer.Start();
+            Main = new FrmMain();
+            Main.Show();
+            Pump(300);
+        }
+
+        /// <summary>How the next modal dialogs are answered: true once a form is answered.</summary>
+        public void Answer(Func<Form, bool> how)
+        {
+            answer = how;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public T Field<T>(string name)
+        {
+            return Field<T>(Main, name);
+        }
+
+        public static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true)[0];
+        }
+
+        public string Status
+        {
+            get { return Field<Label>("label_STATUS").Text; }
+        }
+
+        public void Click(string button)
+        {
+            Field<ToolStripButton>(button).PerformClick();
+        }
+
+        public static void Pump(int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>Pumps until the condition holds; false after the time-out.</summary>
+        public static bool WaitFor(Func<bool> condition, int ms = 20000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.ElapsedMilliseconds > ms)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            answerer.Stop();
+            Main.Close();
+            Main.Dispose();
+            File.Delete(DriverFile);
+        }
+    }
+}
