@@ -72,9 +72,25 @@ namespace WindowsFormsApplication_AirSet.Tests
             answer = how;
         }
 
-        public static T Field<T>(object owner, string name)
+        /// <summary>Answers the file dialog held in FrmMain's field with the given path.</summary>
+        public void AnswerFile(string dialog, string path)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            FileDialog fileDialog = Field<FileDialog>(dialog);
+            Answer(f =>
+            {
+                if (f != Field<Form>(fileDialog, "form", typeof(FileDialog)))
+                {
+                    return false;
+                }
+                Field<ComboBox>(fileDialog, "fileNameComboBox", typeof(FileDialog)).Text = path;
+                Field<Button>(fileDialog, "openSaveButton", typeof(FileDialog)).PerformClick();
+                return true;
+            });
+        }
+
+        public static T Field<T>(object owner, string name, Type declaring = null)
+        {
+            return (T)(declaring ?? owner.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         public T Field<T>(string name)
