@@ -185,10 +185,10 @@ namespace WindowsFormsApplication_AirSet
                     frmHome.SetDimOff_H(0.2);
                 }
                 double Doff_l = frmHome.GetDimOff_L();
-                // Offsets go out in hundredths, and the cast drops any fraction. For example 0.15
-                // becomes 15, sent as 0x0F 0x00. The sub-index 0x01 in byte 7 marks the low
-                // offset, and 0x02 in step 9 marks the high one.
-                Doff_l *= 100;
+                // Offsets go out in whole hundredths, rounded so that 2.3 goes out as 230, not 229.
+                // For example 0.15 becomes 15, sent as 0x0F 0x00. The sub-index 0x01 in byte 7
+                // marks the low offset, and 0x02 in step 9 marks the high one.
+                Doff_l = Math.Round(Doff_l * 100);
                 byte[] bdata = new byte[] { 0x55, 0x09, 0x50, 0xFF, 0xFF, 0xFF, 0xE5, 0xFF, 0xFF, 0xFF, 0xFF };
                 bdata[7] = 0x01;
                 bdata[8] = (byte)(uint)Doff_l;
@@ -230,8 +230,8 @@ namespace WindowsFormsApplication_AirSet
             {
                 double Doff_l = frmHome.GetDimOff_L();
                 double Doff_h = frmHome.GetDimOff_H();
-                Doff_l *= 100;
-                Doff_h *= 100;
+                Doff_l = Math.Round(Doff_l * 100);
+                Doff_h = Math.Round(Doff_h * 100);
                 //So that the hight/low lux is always more than 20 
                 if (Doff_l + 20 > Doff_h)
                 {
