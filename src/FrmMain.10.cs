@@ -192,9 +192,9 @@ namespace WindowsFormsApplication_AirSet
                 double DimOFF_L = frmHome.GetDimOff_L();
                 double DimOFF_H = frmHome.GetDimOff_H();
 
-                // Stored as hundredths, so 0.35 becomes 35. The later cast to ushort truncates.
-                DimOFF_L = DimOFF_L * 100.0;
-                DimOFF_H = DimOFF_H * 100.0;
+                // Stored as whole hundredths, so 0.35 becomes 35 and 2.3 becomes 230.
+                DimOFF_L = Math.Round(DimOFF_L * 100.0);
+                DimOFF_H = Math.Round(DimOFF_H * 100.0);
 
                 // H is kept at least 20 raw (0.20) above L, and the corrected value goes back to
                 // the form. Example: L = 0.50 and H = 0.60 give 50 and 60. Since 50 + 20 > 60, H

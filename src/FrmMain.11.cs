@@ -83,10 +83,9 @@ namespace WindowsFormsApplication_AirSet
 					double value2 = frmHome.GetDimOff_H();
 					// The stored values are hundredths. The high value is raised to at least low +
 					// 20 and written back so the form shows it. Example: low 0.5 and high 0.6 give
-					// 50 and 60, so high becomes 70 and the form shows 0.7. The casts truncate
-					// fractions.
-					value *= 100;
-					value2 *= 100;
+					// 50 and 60, so high becomes 70 and the form shows 0.7.
+					value = Math.Round(value * 100);
+					value2 = Math.Round(value2 * 100);
 					if (value + 20.0 > value2)
 					{
 						value2 = value + 20.0;

@@ -208,10 +208,10 @@ namespace WindowsFormsApplication_AirSet
 
                     var dimOff_L = frmHome.GetDimOff_L();
                     var dimOff_H = frmHome.GetDimOff_H();
-                    // Values are stored scaled by 100, so 0.20 becomes 20. The ushort casts below
-                    // truncate.
-                    dimOff_L *= 100;
-                    dimOff_H *= 100;
+                    // Values are stored scaled by 100 and rounded, so 0.20 becomes 20 and 2.3
+                    // becomes 230.
+                    dimOff_L = Math.Round(dimOff_L * 100);
+                    dimOff_H = Math.Round(dimOff_H * 100);
                     // Keeps the upper threshold at least 20 units (0.20) above the lower one and
                     // shows the adjusted value. Example: L 0.50 and H 0.60 give 50 and 60. Since
                     // 70 > 60, H becomes 70 and the form shows 0.70.

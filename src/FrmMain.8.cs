@@ -169,8 +169,8 @@ namespace WindowsFormsApplication_AirSet
                     }
                      double Dim_Low = frmHome.GetDimOff_L();
                      double Dim_Hig = frmHome.GetDimOff_H();
-                     Dim_Low *= 100;
-                     Dim_Hig *= 100;
+                     Dim_Low = Math.Round(Dim_Low * 100);
+                     Dim_Hig = Math.Round(Dim_Hig * 100);
                      // Both thresholds are scaled by 100, and the high one is kept at least 20
                      // above the low one. Example: low 0.5 and high 0.6 give 50 and 60, so high
                      // becomes 70 and the form shows 0.7.
@@ -185,8 +185,6 @@ namespace WindowsFormsApplication_AirSet
                          {
                              ushort Dim_Low_H, Dim_Hig_H;
                              bool write_need = false;
-                             // The casts truncate toward zero, so any fraction left after scaling
-                             // is dropped.
                              Dim_Hig_H = (ushort)Dim_Hig;
                              Dim_Low_H = (ushort)Dim_Low;
                              for (byte j = 0; j < 32; j++) { tbuf[j] = NFC_V1.g_aryAnswer[j]; }

@@ -168,6 +168,8 @@ namespace WindowsFormsApplication_AirSet.Tests
         {
             ReadOnce(app);
             App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "Iout_set").Value = 1800;
+            App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "dim_volt_Lo").Value = 2.3m;
+            App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "dim_volt_Hi").Value = 4.1m;
             App.Find<RadTrackBar>(app.Field<FormOTP>("frmOTP"), "radTrackBar_Tmp_U").Value = 90;
             App.Find<NumericUpDown>(app.Field<FormCLO>("frmCLO"), "CLO_C01").Value = 75;
             App.Find<RadTrackBar>(app.Field<DAL>("frmDAL"), "radBar_MiniLev").Value = 100;
@@ -177,6 +179,7 @@ namespace WindowsFormsApplication_AirSet.Tests
             Assert.True(App.WaitFor(() => app.Status == WriteOk), app.Status);
             Assert.Equal("1 driver(s) are set ok", app.Field<Label>("lab_TotalSetNum").Text);
             Assert.Equal("07 08 0A FF", Tag(app, 0x20));
+            Assert.Equal("01 9A 00 E6", Tag(app, 0x12));
             Assert.Equal("02 EE 03 84", Tag(app, 0x29));
             Assert.Equal("03 00 00 00", Tag(app, 0x30));
             Assert.Equal("64 FE 07 00", Tag(app, 0x49));

@@ -117,6 +117,8 @@ namespace WindowsFormsApplication_AirSet.Tests
             {
                 ReadAndStop(app);
                 App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "Iout_set").Value = 1800;
+                App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "dim_volt_Lo").Value = 2.3m;
+                App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "dim_volt_Hi").Value = 4.1m;
                 App.Find<RadTrackBar>(app.Field<FormOTP>("frmOTP"), "radTrackBar_Tmp_U").Value = 90;
                 App.Find<NumericUpDown>(app.Field<FormCLO>("frmCLO"), "CLO_C01").Value = 70;
                 App.Find<RadTrackBar>(app.Field<DAL>("frmDAL"), "radBar_FadeTime").Value = 5;
@@ -125,6 +127,7 @@ namespace WindowsFormsApplication_AirSet.Tests
                 WriteAndStop(app);
 
                 Assert.Equal("07 08 0A FF", Line(app, "tag 20"));   // Iset 1800 mA, 0-10V
+                Assert.Equal("01 9A 00 E6", Line(app, "tag 12"));   // dim-off 4.1 V / 2.3 V x100
                 Assert.Equal("02 EE 03 84", Line(app, "tag 29"));   // trip 90 degC x10
                 Assert.Equal("02 CC 00 00", Line(app, "tag 30"));   // CLO 70 % x1024/100
                 Assert.Equal("AA FE 07 05", Line(app, "tag 49"));   // DALI fade time 5
@@ -163,6 +166,8 @@ namespace WindowsFormsApplication_AirSet.Tests
                 File.WriteAllLines(app.DriverFile, File.ReadAllLines(app.DriverFile).Where(l => !l.StartsWith("offline")));
                 ReadAndStop(app);
                 App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "Iout_set").Value = 1800;
+                App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "dim_volt_Lo").Value = 2.3m;
+                App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "dim_volt_Hi").Value = 4.1m;
                 app.Answer(f =>
                 {
                     if (f is OfflineCfg)
@@ -179,8 +184,9 @@ namespace WindowsFormsApplication_AirSet.Tests
 
                 Assert.Equal("4E 49 47 48 54 2D 32", Line(app, "offline name"));
                 Assert.Equal("07 08 0A FF", Line(app, "offline 20"));
-                // Dim-off, OTP, CLO, DALI and D4i as read into the pages.
-                foreach (int block in new[] { 0x12 }.Concat(Enumerable.Range(0x28, 0x18)).Concat(Enumerable.Range(0x48, 8)).Concat(Enumerable.Range(0x58, 8)).Concat(Enumerable.Range(0x68, 0x18)))
+                Assert.Equal("01 9A 00 E6", Line(app, "offline 12"));
+                // OTP, CLO, DALI and D4i as read into the pages.
+                foreach (int block in Enumerable.Range(0x28, 0x18).Concat(Enumerable.Range(0x28, 0x18)).Concat(Enumerable.Range(0x48, 8)).Concat(Enumerable.Range(0x58, 8)).Concat(Enumerable.Range(0x68, 0x18)))
                 {
                     Assert.Equal(Line(app, "tag " + block.ToString("X2")), Line(app, "offline " + block.ToString("X2")));
                 }
