@@ -306,24 +306,23 @@ namespace WindowsFormsApplication_AirSet
 
         /// <summary>
         /// Returns the operating time in half-hour units, e.g. 10.5 h gives 21 and the 6..16 h
-        /// range gives 12..32. It returns 0xFF when neither the midnight nor the percentage panel
-        /// is visible, as in traditional mode.
+        /// range gives 12..32. It returns 0xFF when neither the midnight nor the percentage mode
+        /// is chosen, as in traditional mode, whether or not the page is shown.
         /// </summary>
         public byte GetPwrOnTime()
         {
             byte bCode = 0xff;
             double m = 0;
             
-            if (pl_Tmr_M.Visible) 
+            if (rBt_M_M.Checked) 
             {
                 // A failed read falls back to 10 h. The finally block then encodes 10 h as 20.
                 try { m = Convert.ToDouble(PwrOnTime_Mid.Value); }
                 catch { m = 10; }
                 finally { bCode = (byte)(m*2); }
             }
-            // Checked after the midnight panel, so the percentage value wins if both panels are
-            // visible.
-            if (pl_Tmr_P.Visible) 
+            // The percentage mode has an operating-time control of its own.
+            if (rBt_M_P.Checked) 
             {
                 try { m = Convert.ToDouble(PwrOnTime_Pcnt.Value); }
                 catch { m = 10; }

@@ -170,6 +170,22 @@ namespace WindowsFormsApplication_AirSet.Tests
         }
 
         [Fact]
+        public void MidnightMode_WriteWithTimerPageClosed_KeepsPowerOnTime()
+        {
+            using (App app = Start())
+            {
+                SetEntry(app, "reg EA", "0F");
+                Run(app, "tBtn_Read", ReadOk);
+                Assert.False(app.Field<FormTmrDim>("frmTmr").Visible);
+
+                Run(app, "tBtn_Write", WriteOk, WriteFail);
+
+                Assert.Equal(WriteOk, app.Status);
+                Assert.Equal("12 14", Entry(app, "reg EE.F0"));
+            }
+        }
+
+        [Fact]
         public void Write_ZeroCurrent_ShowsOutOfRangeAndWritesNothing()
         {
             using (App app = Start())
