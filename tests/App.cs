@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -86,6 +88,36 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Field<Button>(fileDialog, "openSaveButton", typeof(FileDialog)).PerformClick();
                 return true;
             });
+        }
+
+        /// <summary>The bytes of a driver file entry, e.g. Entry("tag 20") = "06 D6 0A FF"; null when missing.</summary>
+        public string Entry(string key)
+        {
+            string line = File.ReadAllLines(DriverFile).FirstOrDefault(l => l.StartsWith(key + ":"));
+            return line == null ? null : line.Substring(key.Length + 1).Trim();
+        }
+
+        /// <summary>Sets (or with null removes) one entry of the driver file.</summary>
+        public void SetEntry(string key, string value)
+        {
+            List<string> lines = File.ReadAllLines(DriverFile).Where(l => !l.StartsWith(key + ":")).ToList();
+            if (value != null)
+            {
+                lines.Add(key + ": " + value);
+            }
+            File.WriteAllLines(DriverFile, lines);
+        }
+
+        /// <summary>Stores a 32-byte record at block: data, then fill, with its checksum in byte 31.</summary>
+        public void SetRecord(int block, byte[] data, byte fill)
+        {
+            byte[] rec = Enumerable.Repeat(fill, 32).ToArray();
+            data.CopyTo(rec, 0);
+            rec[31] = new CheckSum.CRC().GetChecksum(rec, 0, 31);
+            for (int b = 0; b < 8; b++)
+            {
+                SetEntry("tag " + (block + b).ToString("X2"), BitConverter.ToString(rec, b * 4, 4).Replace('-', ' '));
+            }
         }
 
         public static T Field<T>(object owner, string name, Type declaring = null)

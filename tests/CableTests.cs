@@ -21,36 +21,6 @@ namespace WindowsFormsApplication_AirSet.Tests
             return app;
         }
 
-        // Sets (or with null removes) one entry of the app's driver file.
-        static void SetEntry(App app, string key, string value)
-        {
-            List<string> lines = new List<string>();
-            foreach (string line in File.ReadAllLines(app.DriverFile))
-            {
-                if (!line.StartsWith(key + ":"))
-                {
-                    lines.Add(line);
-                }
-            }
-            if (value != null)
-            {
-                lines.Add(key + ": " + value);
-            }
-            File.WriteAllLines(app.DriverFile, lines);
-        }
-
-        static string Entry(App app, string key)
-        {
-            foreach (string line in File.ReadAllLines(app.DriverFile))
-            {
-                if (line.StartsWith(key + ":"))
-                {
-                    return line.Substring(key.Length + 1).Trim();
-                }
-            }
-            return null;
-        }
-
         // Clicks a job's button and waits for one of its end messages.
         static void Run(App app, string button, params string[] ends)
         {
@@ -126,11 +96,11 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Run(app, "tBtn_Write", WriteOk, WriteFail);
 
                 Assert.Equal(WriteOk, app.Status);
-                Assert.Equal("08 07", Entry(app, "reg ED"));
-                Assert.Equal("E6 00 9A 01", Entry(app, "reg E5"));
-                Assert.Equal("84 03 BC 02 28", Entry(app, "reg F4"));
-                Assert.Equal("A0 0F BE", Entry(app, "reg F6.02"));
-                Assert.Equal("28 23 A4", Entry(app, "reg F6.03"));
+                Assert.Equal("08 07", app.Entry("reg ED"));
+                Assert.Equal("E6 00 9A 01", app.Entry("reg E5"));
+                Assert.Equal("84 03 BC 02 28", app.Entry("reg F4"));
+                Assert.Equal("A0 0F BE", app.Entry("reg F6.02"));
+                Assert.Equal("28 23 A4", app.Entry("reg F6.03"));
             }
         }
 
@@ -139,14 +109,14 @@ namespace WindowsFormsApplication_AirSet.Tests
         {
             using (App app = Start())
             {
-                SetEntry(app, "reg EA", "04");
-                SetEntry(app, "reg EE.00", "3C 00");
-                SetEntry(app, "reg EE.01", "1E 00 64");
-                SetEntry(app, "reg EE.02", "20 1C 50");
-                SetEntry(app, "reg EE.03", "10 0E 3C");
-                SetEntry(app, "reg EE.04", "08 07 32");
-                SetEntry(app, "reg EE.05", "30 2A 46");
-                SetEntry(app, "reg EE.06", "FF FF 64");
+                app.SetEntry("reg EA", "04");
+                app.SetEntry("reg EE.00", "3C 00");
+                app.SetEntry("reg EE.01", "1E 00 64");
+                app.SetEntry("reg EE.02", "20 1C 50");
+                app.SetEntry("reg EE.03", "10 0E 3C");
+                app.SetEntry("reg EE.04", "08 07 32");
+                app.SetEntry("reg EE.05", "30 2A 46");
+                app.SetEntry("reg EE.06", "FF FF 64");
                 Run(app, "tBtn_Read", ReadOk);
                 Assert.Equal(ReadOk, app.Status);
                 Assert.Equal(4, app.Field<FormHome>("frmHome").GetDimMode());
@@ -164,8 +134,8 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Run(app, "tBtn_Write", WriteOk, WriteFail);
 
                 Assert.Equal(WriteOk, app.Status);
-                Assert.Equal("04", Entry(app, "reg EA"));
-                Assert.Equal("20 1C 5A", Entry(app, "reg EE.02"));
+                Assert.Equal("04", app.Entry("reg EA"));
+                Assert.Equal("20 1C 5A", app.Entry("reg EE.02"));
             }
         }
 
@@ -174,14 +144,14 @@ namespace WindowsFormsApplication_AirSet.Tests
         {
             using (App app = Start())
             {
-                SetEntry(app, "reg EA", "0F");
+                app.SetEntry("reg EA", "0F");
                 Run(app, "tBtn_Read", ReadOk);
                 Assert.False(app.Field<FormTmrDim>("frmTmr").Visible);
 
                 Run(app, "tBtn_Write", WriteOk, WriteFail);
 
                 Assert.Equal(WriteOk, app.Status);
-                Assert.Equal("12 14", Entry(app, "reg EE.F0"));
+                Assert.Equal("12 14", app.Entry("reg EE.F0"));
             }
         }
 
@@ -190,8 +160,8 @@ namespace WindowsFormsApplication_AirSet.Tests
         {
             using (App app = Start())
             {
-                SetEntry(app, "reg EC", "00 00 34 08");
-                SetEntry(app, "reg ED", "00 00");
+                app.SetEntry("reg EC", "00 00 34 08");
+                app.SetEntry("reg ED", "00 00");
                 Run(app, "tBtn_Read", ReadOk);
                 Assert.Equal(0, App.Find<NumericUpDown>(app.Field<FormHome>("frmHome"), "Iout_set").Value);
                 string before = File.ReadAllText(app.DriverFile);
@@ -209,7 +179,7 @@ namespace WindowsFormsApplication_AirSet.Tests
         {
             using (App app = Start())
             {
-                SetEntry(app, "reg F4", null);
+                app.SetEntry("reg F4", null);
                 Run(app, "tBtn_Read", ReadOk);
                 Assert.Equal(ReadOk, app.Status);
                 Assert.False(app.Field<FormHome>("frmHome").GetLampOTPEna());

@@ -91,9 +91,9 @@ namespace WindowsFormsApplication_AirSet.Tests
             using (App app = new App(DialogResult.OK))
             {
                 // GDL-150W-2800-MR, range 2100-2800 mA, set 2400 mA (0x0960), mode 0x09, DMX address 100.
-                SetRecord(app, 0x00, "GDL-150W-2800-MR".Select(c => (byte)c).ToArray(), 0x00);
-                SetRecord(app, 0x10, new byte[] { 0x0A, 0xF0, 0x08, 0x34 }, 0xFF);
-                SetRecord(app, 0x20, new byte[] { 0x09, 0x60, 0x09, 0xFF, 0x00, 0x64 }, 0xFF);
+                app.SetRecord(0x00, "GDL-150W-2800-MR".Select(c => (byte)c).ToArray(), 0x00);
+                app.SetRecord(0x10, new byte[] { 0x0A, 0xF0, 0x08, 0x34 }, 0xFF);
+                app.SetRecord(0x20, new byte[] { 0x09, 0x60, 0x09, 0xFF, 0x00, 0x64 }, 0xFF);
                 ReadOnce(app);
                 Assert.True(app.Field<ToolStripButton>("tBtn_DMX").Visible);
                 NumericUpDown addr = App.Find<NumericUpDown>(app.Field<DMX>("frmDMX"), "numUpDn_DMX_Addr");
@@ -102,8 +102,8 @@ namespace WindowsFormsApplication_AirSet.Tests
                 addr.Value = 300;
                 app.Click("tBtn_Write");
                 Assert.True(App.WaitFor(() => app.Status == WriteOk), app.Status);
-                Assert.Equal("09 60 09 FF", Tag(app, 0x20));
-                Assert.Equal("01 2C FF FF", Tag(app, 0x21));
+                Assert.Equal("09 60 09 FF", app.Entry("tag 20"));
+                Assert.Equal("01 2C FF FF", app.Entry("tag 21"));
             }
         }
 
@@ -178,12 +178,12 @@ namespace WindowsFormsApplication_AirSet.Tests
             app.Click("tBtn_Write");
             Assert.True(App.WaitFor(() => app.Status == WriteOk), app.Status);
             Assert.Equal("1 driver(s) are set ok", app.Field<Label>("lab_TotalSetNum").Text);
-            Assert.Equal("07 08 0A FF", Tag(app, 0x20));
-            Assert.Equal("01 9A 00 E6", Tag(app, 0x12));
-            Assert.Equal("02 EE 03 84", Tag(app, 0x29));
-            Assert.Equal("03 00 00 00", Tag(app, 0x30));
-            Assert.Equal("64 FE 07 00", Tag(app, 0x49));
-            Assert.Equal("D4 31 00 00", Tag(app, 0x59));
+            Assert.Equal("07 08 0A FF", app.Entry("tag 20"));
+            Assert.Equal("01 9A 00 E6", app.Entry("tag 12"));
+            Assert.Equal("02 EE 03 84", app.Entry("tag 29"));
+            Assert.Equal("03 00 00 00", app.Entry("tag 30"));
+            Assert.Equal("64 FE 07 00", app.Entry("tag 49"));
+            Assert.Equal("D4 31 00 00", app.Entry("tag 59"));
         }
 
         internal static void BadCurrentRecordSearches(App app)
@@ -236,42 +236,12 @@ namespace WindowsFormsApplication_AirSet.Tests
             Assert.Equal(Ready, app.Status);
         }
 
-        /// <summary>The four bytes of a tag block as the driver file holds them.</summary>
-        internal static string Tag(App app, int block)
-        {
-            string key = "tag " + block.ToString("X2") + ":";
-            return File.ReadAllLines(app.DriverFile).First(l => l.StartsWith(key)).Substring(key.Length).Trim();
-        }
-
-        /// <summary>Stores a 32-byte record at block: data, then fill, with its checksum in byte 31.</summary>
-        internal static void SetRecord(App app, int block, byte[] data, byte fill)
-        {
-            byte[] rec = Enumerable.Repeat(fill, 32).ToArray();
-            data.CopyTo(rec, 0);
-            rec[31] = new CheckSum.CRC().GetChecksum(rec, 0, 31);
-            string[] lines = File.ReadAllLines(app.DriverFile);
-            for (int i = 0; i < lines.Length; i++)
-            {
-                for (int b = 0; b < 8; b++)
-                {
-                    if (lines[i].StartsWith("tag " + (block + b).ToString("X2") + ":"))
-                    {
-                        lines[i] = "tag " + (block + b).ToString("X2") + ": " + BitConverter.ToString(rec, b * 4, 4).Replace('-', ' ');
-                    }
-                }
-            }
-            File.WriteAllLines(app.DriverFile, lines);
-        }
-
         /// <summary>Spoils the checksum (byte 31) of the record at block.</summary>
         internal static void Spoil(App app, int block)
         {
-            string key = "tag " + (block + 7).ToString("X2") + ":";
-            string[] lines = File.ReadAllLines(app.DriverFile);
-            int i = Array.FindIndex(lines, l => l.StartsWith(key));
-            byte last = Convert.ToByte(lines[i].Substring(lines[i].Length - 2), 16);
-            lines[i] = lines[i].Substring(0, lines[i].Length - 2) + ((byte)(last ^ 0x5A)).ToString("X2");
-            File.WriteAllLines(app.DriverFile, lines);
+            string key = "tag " + (block + 7).ToString("X2");
+            string bytes = app.Entry(key);
+            app.SetEntry(key, bytes.Substring(0, bytes.Length - 2) + (Convert.ToByte(bytes.Substring(bytes.Length - 2), 16) ^ 0x5A).ToString("X2"));
         }
     }
 }

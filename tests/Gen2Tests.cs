@@ -42,28 +42,6 @@ namespace WindowsFormsApplication_AirSet.Tests
             Assert.True(App.WaitFor(() => app.Field<ToolStripButton>("tBtn_Read").Enabled));
         }
 
-        // The bytes of one driver file line, e.g. Line(app, "tag 20") = "06 D6 0A FF".
-        static string Line(App app, string key)
-        {
-            string line = File.ReadAllLines(app.DriverFile).FirstOrDefault(l => l.StartsWith(key + ":"));
-            return line == null ? null : line.Substring(key.Length + 1).Trim();
-        }
-
-        // Puts a record (byte 31 = its checksum) at block in the driver file.
-        static void SetRecord(App app, int block, byte[] data)
-        {
-            byte[] rec = new byte[32];
-            data.CopyTo(rec, 0);
-            rec[31] = new CheckSum.CRC().GetChecksum(rec, 0, 31);
-            string[] lines = File.ReadAllLines(app.DriverFile);
-            for (int i = 0; i < 8; i++)
-            {
-                string key = "tag " + (block + i).ToString("X2");
-                lines[Array.FindIndex(lines, l => l.StartsWith(key + ":"))] = key + ": " + BitConverter.ToString(rec, i * 4, 4).Replace('-', ' ');
-            }
-            File.WriteAllLines(app.DriverFile, lines);
-        }
-
         [Fact]
         public void Connect_ShowsProgrammerVersion()
         {
@@ -126,12 +104,12 @@ namespace WindowsFormsApplication_AirSet.Tests
 
                 WriteAndStop(app);
 
-                Assert.Equal("07 08 0A FF", Line(app, "tag 20"));   // Iset 1800 mA, 0-10V
-                Assert.Equal("01 9A 00 E6", Line(app, "tag 12"));   // dim-off 4.1 V / 2.3 V x100
-                Assert.Equal("02 EE 03 84", Line(app, "tag 29"));   // trip 90 degC x10
-                Assert.Equal("02 CC 00 00", Line(app, "tag 30"));   // CLO 70 % x1024/100
-                Assert.Equal("AA FE 07 05", Line(app, "tag 49"));   // DALI fade time 5
-                Assert.StartsWith("10 5A 55", Line(app, "tag 5F")); // D4i CRI 90
+                Assert.Equal("07 08 0A FF", app.Entry("tag 20"));   // Iset 1800 mA, 0-10V
+                Assert.Equal("01 9A 00 E6", app.Entry("tag 12"));   // dim-off 4.1 V / 2.3 V x100
+                Assert.Equal("02 EE 03 84", app.Entry("tag 29"));   // trip 90 degC x10
+                Assert.Equal("02 CC 00 00", app.Entry("tag 30"));   // CLO 70 % x1024/100
+                Assert.Equal("AA FE 07 05", app.Entry("tag 49"));   // DALI fade time 5
+                Assert.StartsWith("10 5A 55", app.Entry("tag 5F")); // D4i CRI 90
             }
         }
 
@@ -142,9 +120,9 @@ namespace WindowsFormsApplication_AirSet.Tests
             {
                 byte[] model = new byte[31];
                 Encoding.ASCII.GetBytes("GDL-150W-2800-MR").CopyTo(model, 0);
-                SetRecord(app, 0x00, model);
-                SetRecord(app, 0x10, new byte[] { 0x0A, 0xF0, 0x08, 0x34 });
-                SetRecord(app, 0x20, new byte[] { 0x09, 0xC4, 0x09, 0xFF, 0x01, 0x23 });
+                app.SetRecord(0x00, model, 0x00);
+                app.SetRecord(0x10, new byte[] { 0x0A, 0xF0, 0x08, 0x34 }, 0x00);
+                app.SetRecord(0x20, new byte[] { 0x09, 0xC4, 0x09, 0xFF, 0x01, 0x23 }, 0x00);
 
                 ReadAndStop(app);
                 Assert.True(app.Field<ToolStripButton>("tBtn_DMX").Visible);
@@ -153,8 +131,8 @@ namespace WindowsFormsApplication_AirSet.Tests
 
                 App.Find<NumericUpDown>(app.Field<DMX>("frmDMX"), "numUpDn_DMX_Addr").Value = 300;
                 WriteAndStop(app);
-                Assert.Equal("09 C4 09 FF", Line(app, "tag 20"));
-                Assert.Equal("01 2C FF FF", Line(app, "tag 21"));
+                Assert.Equal("09 C4 09 FF", app.Entry("tag 20"));
+                Assert.Equal("01 2C FF FF", app.Entry("tag 21"));
             }
         }
 
@@ -182,13 +160,13 @@ namespace WindowsFormsApplication_AirSet.Tests
                 app.Click("tBn_OffLine_Save");
                 Assert.True(App.WaitFor(() => app.Status == "Sync profile OK"));
 
-                Assert.Equal("4E 49 47 48 54 2D 32", Line(app, "offline name"));
-                Assert.Equal("07 08 0A FF", Line(app, "offline 20"));
-                Assert.Equal("01 9A 00 E6", Line(app, "offline 12"));
+                Assert.Equal("4E 49 47 48 54 2D 32", app.Entry("offline name"));
+                Assert.Equal("07 08 0A FF", app.Entry("offline 20"));
+                Assert.Equal("01 9A 00 E6", app.Entry("offline 12"));
                 // OTP, CLO, DALI and D4i as read into the pages.
                 foreach (int block in Enumerable.Range(0x28, 0x18).Concat(Enumerable.Range(0x28, 0x18)).Concat(Enumerable.Range(0x48, 8)).Concat(Enumerable.Range(0x58, 8)).Concat(Enumerable.Range(0x68, 0x18)))
                 {
-                    Assert.Equal(Line(app, "tag " + block.ToString("X2")), Line(app, "offline " + block.ToString("X2")));
+                    Assert.Equal(app.Entry("tag " + block.ToString("X2")), app.Entry("offline " + block.ToString("X2")));
                 }
             }
         }
@@ -199,7 +177,7 @@ namespace WindowsFormsApplication_AirSet.Tests
             using (App app = Start())
             {
                 // Byte 31 of the OTP record (blocks 0x28-0x2F) spoiled: 4B -> 4C.
-                File.WriteAllText(app.DriverFile, File.ReadAllText(app.DriverFile).Replace("tag 2F: FF FF FF 4B", "tag 2F: FF FF FF 4C"));
+                app.SetEntry("tag 2F", "FF FF FF 4C");
 
                 ReadAndStop(app);
 
