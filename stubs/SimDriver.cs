@@ -132,7 +132,7 @@ namespace DriverSim
             Save(blocks, null);
         }
 
-        public static string TagKey(int block)
+        static string TagKey(int block)
         {
             return "tag " + block.ToString("X2");
         }

@@ -18,12 +18,9 @@ namespace Telerik.WinControls.Themes
 
 namespace Telerik.WinControls
 {
+    // Only the target of an alias in FrmMain.10.cs; nothing calls it.
     public static class RadMessageBox
     {
-        public static DialogResult Show(string text)
-        {
-            return MessageBox.Show(text);
-        }
     }
 }
 
