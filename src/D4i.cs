@@ -173,11 +173,17 @@ namespace WindowsFormsApplication_AirSet
             }
             return val;
         }
+        // Shows a number through Value, so Get_ reads it back; a number outside the editor's
+        // range is shown as its nearest end.
+        private static void ShowNum(NumericUpDown box, decimal val)
+        {
+            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, val));
+        }
         public void Show_InputPwr(UInt16 val)
         {
             if (val < 0xffff)
             {
-                numUpDn_InputPwr.Text = val.ToString();
+                ShowNum(numUpDn_InputPwr, val);
                 chkBox_InputPwr.Checked = true;
             }
             else
@@ -211,7 +217,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                numUpDn_InputPwrMin.Text = val.ToString();
+                ShowNum(numUpDn_InputPwrMin, val);
                 chkBox_InputPwrMin.Checked = true;
             }
             else
@@ -245,7 +251,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                numUpDn_AcVoltMin.Text = val.ToString();
+                ShowNum(numUpDn_AcVoltMin, val);
                 chkBox_AcVoltMin.Checked = true;
             }
             else
@@ -279,7 +285,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                numUpDn_AcVoltMax.Text = val.ToString();
+                ShowNum(numUpDn_AcVoltMax, val);
                 chkBox_AcVoltMax.Checked = true;
             }
             else
@@ -315,7 +321,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffffff)
             {
-                numUpDn_LightOutput.Text = val.ToString();
+                ShowNum(numUpDn_LightOutput, val);
                 chkBox_LightOutput.Checked = true;
             }
             else
@@ -350,7 +356,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                numUpDn_YY.Text = val.ToString();
+                ShowNum(numUpDn_YY, val);
                 chkBox_YY.Checked = true;
             }
             else
@@ -385,7 +391,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                numUpDn_WW.Text = val.ToString();
+                ShowNum(numUpDn_WW, val);
                 chkBox_WW.Checked = true;
             }
             else
@@ -420,7 +426,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                numUpDn_CRI.Text = val.ToString();
+                ShowNum(numUpDn_CRI, val);
                 chkBox_CRI.Checked = true;
             }
             else
@@ -454,7 +460,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                numUpDn_CCT.Text = val.ToString();
+                ShowNum(numUpDn_CCT, val);
                 chkBox_CCT.Checked = true;
             }
             else
@@ -488,7 +494,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                numUpDn_DistributionTyp.Text = val.ToString();
+                ShowNum(numUpDn_DistributionTyp, val);
                 chkBox_DistributionTyp.Checked = true;
             }
             else
@@ -587,7 +593,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                numUpDn_RatedLife.Text = val.ToString();
+                ShowNum(numUpDn_RatedLife, val);
                 chkBox_RatedLife.Checked = true;
             }
             else
@@ -636,7 +642,7 @@ namespace WindowsFormsApplication_AirSet
                 {
                     tmp = 0;
                 }
-                numUpDn_RatedTemp.Text = tmp.ToString();
+                ShowNum(numUpDn_RatedTemp, tmp);
                 chkBox_RatedTemp.Checked = true;
             }
             else
@@ -671,7 +677,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                numUpDn_RatedStarts.Text = val.ToString();
+                ShowNum(numUpDn_RatedStarts, val);
                 chkBox_RatedStarts.Checked = true;
             }
             else

@@ -540,8 +540,8 @@ namespace WindowsFormsApplication_AirSet
                     this.TmDim_Tim4.Value = (Decimal)((TsDimTim[3]) / 3600.0);
                     this.TmDim_Tim5.Value = (Decimal)((TsDimTim[4]) / 3600.0);
 
-                    // Fade time is written through Text, and CmpConfig compares it as text too.
-                    this.Fadetime.Text = SlewRatw.ToString();
+                    // Fade time goes in through Value; CmpConfig compares it as text.
+                    this.Fadetime.Value = SlewRatw;
                 }
                 catch { }
             }
@@ -564,7 +564,7 @@ namespace WindowsFormsApplication_AirSet
                     this.TmDim_Tim4_Pcnt.Value = (Decimal)((TsDimTim[3]) / 100.0);
                     this.TmDim_Tim5_Pcnt.Value = (Decimal)((TsDimTim[4]) / 100.0);
 
-                    this.Fadetime_Pcnt.Text = SlewRatw.ToString();
+                    this.Fadetime_Pcnt.Value = SlewRatw;
                 }
                 catch { }
 
@@ -587,7 +587,7 @@ namespace WindowsFormsApplication_AirSet
                     this.TmDim_Tim4_Mid.Value = (Decimal)((TsDimTim[3]) / 3600.0);
                     this.TmDim_Tim5_Mid.Value = (Decimal)((TsDimTim[4]) / 3600.0);
 
-                    this.Fadetime_Mid.Text = SlewRatw.ToString();
+                    this.Fadetime_Mid.Value = SlewRatw;
                 }
                 catch { }
             }
@@ -2664,6 +2664,7 @@ namespace WindowsFormsApplication_AirSet
             this.MidNight_Set.Size = new System.Drawing.Size(55, 23);
             this.MidNight_Set.TabIndex = 73;
             this.MidNight_Set.TextChanged += new System.EventHandler(this.TmrDim_ValueChanged);
+            this.MidNight_Set.SelectedIndexChanged += new System.EventHandler(this.TmrDim_ValueChanged);
             // 
             // lab_Tmr_Mid_T7
             // 

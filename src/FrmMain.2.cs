@@ -75,8 +75,8 @@ namespace WindowsFormsApplication_AirSet
                         {
                             // bDaliTmr has to be resolved before this point because it is passed
                             // into UI_change_by_ModuleNome.
-                            frmHome.SetDrvModel(myXmlNode.InnerXml);
-                            UI_change_by_ModuleNome(myXmlNode.InnerXml, bDaliTmr);
+                            frmHome.SetDrvModel(myXmlNode.InnerText);
+                            UI_change_by_ModuleNome(myXmlNode.InnerText, bDaliTmr);
                         }
 
                         myXmlNode = xmlDoc.GetElementsByTagName("ioset")[0];
@@ -899,29 +899,29 @@ namespace WindowsFormsApplication_AirSet
                                                             break;
                                                         }
 
-                                                    // Labels show the unscaled value after a round trip
-                                                    // through Int16, so "0253" is shown as "253".
+                                                    // The Tmp labels show what their trackbars show,
+                                                    // the value / 10, so "1020" is shown as "102".
                                                     case "OTP_TMP_U":
                                                         {
-                                                            ((Label)c).Text = Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResU")[0].InnerText).ToString();
+                                                            ((Label)c).Text = (Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResU")[0].InnerText) / 10).ToString();
                                                             break;
                                                         }
 
                                                     case "OTP_TMP_H":
                                                         {
-                                                            ((Label)c).Text = Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResH")[0].InnerText).ToString();
+                                                            ((Label)c).Text = (Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResH")[0].InnerText) / 10).ToString();
                                                             break;
                                                         }
 
                                                     case "OTP_TMP_M":
                                                         {
-                                                            ((Label)c).Text = Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResM")[0].InnerText).ToString();
+                                                            ((Label)c).Text = (Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResM")[0].InnerText) / 10).ToString();
                                                             break;
                                                         }
 
                                                     case "OTP_TMP_L":
                                                         {
-                                                            ((Label)c).Text = Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResL")[0].InnerText).ToString();
+                                                            ((Label)c).Text = (Convert.ToInt16(xmlDoc.GetElementsByTagName("otpResL")[0].InnerText) / 10).ToString();
                                                             break;
                                                         }
 

@@ -49,6 +49,24 @@ namespace WindowsFormsApplication_AirSet.Tests
         }
 
         [Fact]
+        public void TimerDimming_ChoosingMidNightStart_MovesChart()
+        {
+            using (App app = new App(DialogResult.OK))
+            {
+                app.Click("tBtn_TMR");
+                FormTmrDim page = app.Field<FormTmrDim>("frmTmr");
+                App.Find<RadioButton>(page, "rBt_M_M").Checked = true;
+                Chart chart = App.Field<Chart>(page, "chart_TmrDim");
+                System.Func<double[]> xs = () => chart.Series.SelectMany(s => s.Points).Select(p => p.XValue).ToArray();
+                double[] before = xs();
+
+                App.Find<ComboBox>(page, "MidNight_Set").SelectedIndex = 8;
+
+                Assert.NotEqual(before, xs());
+            }
+        }
+
+        [Fact]
         public void Dali_ResetGivesDefaults_AndOutOfRangeValueIsLeft()
         {
             using (DAL page = new DAL())

@@ -61,19 +61,27 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Assert.Equal("1", doc.GetElementsByTagName("cloMod")[0].InnerText);
                 Assert.Equal("80", doc.GetElementsByTagName("cloLev")[0].InnerText);
                 Assert.Equal("850", doc.GetElementsByTagName("otpResU")[0].InnerText);
+                string model = doc.GetElementsByTagName("model")[0].InnerText;
 
                 FormHome home = app.Field<FormHome>("frmHome");
                 FormCLO clo = app.Field<FormCLO>("frmCLO");
                 FormOTP otp = app.Field<FormOTP>("frmOTP");
+                D4i d4i = app.Field<D4i>("frmD4i");
                 home.ResetIoutSet(1500);
                 App.Find<NumericUpDown>(clo, "CLO_C01").Value = 50;
                 App.Find<RadTrackBar>(otp, "radTrackBar_Tmp_U").Value = 100;
+                doc.GetElementsByTagName("otpResU")[0].InnerText = "1020";
+                doc.GetElementsByTagName("d4i_cri")[0].InnerText = (d4i.Get_CRI() - 5).ToString();
+                doc.Save(profile);
 
                 app.AnswerFile("openFileDialog", profile);
                 app.Click("tBtn_Load");
                 Assert.True(App.WaitFor(() => home.GetIoutSet() == 1750));
                 Assert.Equal(80, App.Find<NumericUpDown>(clo, "CLO_C01").Value);
-                Assert.Equal(85, App.Find<RadTrackBar>(otp, "radTrackBar_Tmp_U").Value);
+                Assert.Equal(102, App.Find<RadTrackBar>(otp, "radTrackBar_Tmp_U").Value);
+                Assert.Equal("102", App.Find<Label>(otp, "OTP_TMP_U").Text);
+                Assert.Equal(doc.GetElementsByTagName("d4i_cri")[0].InnerText, d4i.Get_CRI().ToString());
+                Assert.Equal(model, home.GetDrvModel());
             }
             File.Delete(profile);
         }
