@@ -173,17 +173,11 @@ namespace WindowsFormsApplication_AirSet
             }
             return val;
         }
-        // Shows a number through Value, so Get_ reads it back; a number outside the editor's
-        // range is shown as its nearest end.
-        private static void ShowNum(NumericUpDown box, decimal val)
-        {
-            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, val));
-        }
         public void Show_InputPwr(UInt16 val)
         {
             if (val < 0xffff)
             {
-                ShowNum(numUpDn_InputPwr, val);
+                FormCLO.SetInRange(numUpDn_InputPwr, val);
                 chkBox_InputPwr.Checked = true;
             }
             else
@@ -217,7 +211,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                ShowNum(numUpDn_InputPwrMin, val);
+                FormCLO.SetInRange(numUpDn_InputPwrMin, val);
                 chkBox_InputPwrMin.Checked = true;
             }
             else
@@ -251,7 +245,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                ShowNum(numUpDn_AcVoltMin, val);
+                FormCLO.SetInRange(numUpDn_AcVoltMin, val);
                 chkBox_AcVoltMin.Checked = true;
             }
             else
@@ -285,7 +279,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                ShowNum(numUpDn_AcVoltMax, val);
+                FormCLO.SetInRange(numUpDn_AcVoltMax, val);
                 chkBox_AcVoltMax.Checked = true;
             }
             else
@@ -321,7 +315,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffffff)
             {
-                ShowNum(numUpDn_LightOutput, val);
+                FormCLO.SetInRange(numUpDn_LightOutput, val);
                 chkBox_LightOutput.Checked = true;
             }
             else
@@ -356,7 +350,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                ShowNum(numUpDn_YY, val);
+                FormCLO.SetInRange(numUpDn_YY, val);
                 chkBox_YY.Checked = true;
             }
             else
@@ -391,7 +385,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                ShowNum(numUpDn_WW, val);
+                FormCLO.SetInRange(numUpDn_WW, val);
                 chkBox_WW.Checked = true;
             }
             else
@@ -426,7 +420,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                ShowNum(numUpDn_CRI, val);
+                FormCLO.SetInRange(numUpDn_CRI, val);
                 chkBox_CRI.Checked = true;
             }
             else
@@ -460,7 +454,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                ShowNum(numUpDn_CCT, val);
+                FormCLO.SetInRange(numUpDn_CCT, val);
                 chkBox_CCT.Checked = true;
             }
             else
@@ -494,7 +488,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                ShowNum(numUpDn_DistributionTyp, val);
+                FormCLO.SetInRange(numUpDn_DistributionTyp, val);
                 chkBox_DistributionTyp.Checked = true;
             }
             else
@@ -593,7 +587,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xff)
             {
-                ShowNum(numUpDn_RatedLife, val);
+                FormCLO.SetInRange(numUpDn_RatedLife, val);
                 chkBox_RatedLife.Checked = true;
             }
             else
@@ -642,7 +636,7 @@ namespace WindowsFormsApplication_AirSet
                 {
                     tmp = 0;
                 }
-                ShowNum(numUpDn_RatedTemp, tmp);
+                FormCLO.SetInRange(numUpDn_RatedTemp, tmp);
                 chkBox_RatedTemp.Checked = true;
             }
             else
@@ -677,7 +671,7 @@ namespace WindowsFormsApplication_AirSet
         {
             if (val < 0xffff)
             {
-                ShowNum(numUpDn_RatedStarts, val);
+                FormCLO.SetInRange(numUpDn_RatedStarts, val);
                 chkBox_RatedStarts.Checked = true;
             }
             else

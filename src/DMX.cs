@@ -27,16 +27,7 @@ namespace WindowsFormsApplication_AirSet
         /// </summary>
         public void Set_ShortAddr(ushort addr)
         {
-            decimal val = addr;
-            if (val > this.numUpDn_DMX_Addr.Maximum)
-            {
-                val = this.numUpDn_DMX_Addr.Maximum;
-            }
-            if (val < this.numUpDn_DMX_Addr.Minimum)
-            {
-                val = this.numUpDn_DMX_Addr.Minimum;
-            }
-            this.numUpDn_DMX_Addr.Value = val;
+            FormCLO.SetInRange(this.numUpDn_DMX_Addr, addr);
         }
 
         #region Windows Form Designer generated code

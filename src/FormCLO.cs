@@ -149,7 +149,9 @@ namespace WindowsFormsApplication_AirSet
             SetInRange(this.CLO_T13, tim[12]);
         }
 
-        private static void SetInRange(NumericUpDown num, decimal val)
+        // Sets Value, taking a number outside the range as its nearest end, since
+        // NumericUpDown.Value throws outside Minimum–Maximum. The D4i and DMX pages use it too.
+        internal static void SetInRange(NumericUpDown num, decimal val)
         {
             if (val > num.Maximum)
             {
