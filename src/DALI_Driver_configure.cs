@@ -395,7 +395,7 @@ namespace WindowsFormsApplication_AirSet
                     str = "89 Steps/s [5]";
                     break;
                 case 6:
-                    str = "68 Steps/s [6]";
+                    str = "63 Steps/s [6]";
                     break;
                 case 7:
                     str = "45 Steps/s [7]";

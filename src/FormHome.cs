@@ -935,9 +935,9 @@ namespace WindowsFormsApplication_AirSet
                 // With no resolver, external DTDs and entities in the database file are not
                 // fetched.
                 xmlDocModelData.XmlResolver = null;
-                // The relative path resolves against the working directory. Load errors are
+                // The file is looked for beside the program, as Config.xml is. Load errors are
                 // swallowed, and the empty document then makes every lookup fail.
-                xmlDocModelData.Load("DriverDataBase.xml");
+                xmlDocModelData.Load(AppDomain.CurrentDomain.BaseDirectory + "DriverDataBase.xml");
             }
             catch
             {

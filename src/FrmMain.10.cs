@@ -38,13 +38,14 @@ namespace WindowsFormsApplication_AirSet
             tmr_nfc_v2_write.Interval = 10;
 
             // Checked on every tick. Losing the reader at any step resets the pass to step 0,
-            // refills the retry counter and re-enables the buttons. The timer is not restarted, so
-            // nothing runs until a new pass is started.
+            // clears its write flag, refills the retry counter and re-enables the buttons. The
+            // timer is not restarted, so nothing runs until a new pass is started.
             if (NFC_V2.IsOpen() == false)
             {
                 bInform_NFC_Write_Stop = true;
                 bStatus_NFC_Write_In_Process = 0;
                 read_retry_times = 5;
+                write_operation = false;
 
                 label_STATUS.Text  = str_Err3;
                 set_ok_flag(false);

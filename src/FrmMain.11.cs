@@ -947,15 +947,14 @@ namespace WindowsFormsApplication_AirSet
 			{
 				return;
 			}
-			// After success, the stop flag and the 1 ms restart send the next tick into the abort
-			// path. That path resets the stage and re-enables the buttons.
+			// After success the sequence ends here, as the abort path would end it (stage 0, stop
+			// flag set, buttons enabled) but with the OK flag left shown.
 			this.set_ok_flag(true);
 			this.NFC_V2.reset();
 			this.bInform_NFC_Write_Stop = true;
 			label_STATUS.Text = str_Sync_End;
-			this.bStatus_NFC_Write_In_Process = 1;
-			this.tmr_nfc_v2_offline_save.Interval = 1;
-			tmr_nfc_v2_offline_save.Start();
+			this.bStatus_NFC_Write_In_Process = 0;
+			this.change_EnableSTA_Button(true);
 		}
 	}
 }

@@ -213,14 +213,13 @@ namespace WindowsFormsApplication_AirSet
                                     if (14 == bDimmingMode)
                                     {
                                         // Only mode 14 multiplies the five step times by 100;
-                                        // modes 11 and 0x0F pass them raw. The product fits a
-                                        // ushort only while the raw time is at most 655, since 655
-                                        // × 100 = 65500.
+                                        // modes 11 and 0x0F pass them raw. The product stays a
+                                        // double, so a raw time above 655 is not cut to 16 bits.
                                         for (byte i = 0; i < 5; i++)
                                         {
                                             double Tmp = TsDimTim[i];
                                             Tmp *= 100.0;  //0 ~ 6553500  단위 10ms
-                                            TsDimTim[i] = (ushort)Tmp;
+                                            TsDimTim[i] = Tmp;
                                         }
                                     }
                                     frmTmr.SetConfig(bDimmingMode, TsDimLev, TsDimTim, TsSlewRate);

@@ -503,6 +503,10 @@ namespace WindowsFormsApplication_AirSet
                             label_STATUS.Text = "NFC Programmer Gen2: " + str;
                             return;
                    }
+                        // No reply yet: as on the cable, the query is sent again after 1000 ms.
+                        bStatus_Connect_In_Process--;
+                        tmr_Connect.Interval = 1000;
+                        tmr_Connect.Start();
                     }
                 }
                 else

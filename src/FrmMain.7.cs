@@ -218,15 +218,15 @@ namespace WindowsFormsApplication_AirSet
                                     }
 
                                     // In mode 14 only, the five times are scaled by 100, so 12
-                                    // becomes 1200. A raw time above 655 no longer fits a ushort
-                                    // after scaling.
+                                    // becomes 1200. The product stays a double, so a raw time
+                                    // above 655 is not cut to 16 bits.
                                     if (ValueB == 14)
                                     {
                                         for (byte i = 0; i < 5; i++)
                                         {
                                             double use5_temp_to_save = (double)TsDimTim[i];
                                             use5_temp_to_save = use5_temp_to_save * 100;
-                                            TsDimTim[i] = (ushort)use5_temp_to_save;
+                                            TsDimTim[i] = use5_temp_to_save;
                                         }
                                     }
                                     
@@ -642,6 +642,7 @@ namespace WindowsFormsApplication_AirSet
                                 bCommunicationError = true;
                             }
 
+                            bool id_first_read = false;
                             if ((NFC_V1.ReadBlock(112)))
                             {
                                 if ((CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32) == 0))
@@ -655,6 +656,7 @@ namespace WindowsFormsApplication_AirSet
                                     }
 
                                     frmD4i.Show_ID_String(str);
+                                    id_first_read = true;
                                 }
                             }
                             else
@@ -664,7 +666,7 @@ namespace WindowsFormsApplication_AirSet
 
                             if ((NFC_V1.ReadBlock(120)))
                             {
-                                if ((CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32) == 0))
+                                if ((CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32) == 0) && id_first_read)
                                 {
                                     string str1 = null;
                                     string str2 = null;
@@ -674,9 +676,8 @@ namespace WindowsFormsApplication_AirSet
                                         str1 = str1 + ((char)NFC_V1.g_aryAnswer[i]).ToString();
                                     }
 
-                                    // Block 120 appends to whatever frmD4i currently holds, so it
-                                    // must follow block 112. If block 112 failed, the text is
-                                    // appended to the previous content.
+                                    // Block 120 appends to what block 112 just showed, so it must
+                                    // follow block 112. If block 112 failed, the earlier text stays.
                                     str2 = frmD4i.Get_ID_String();
                                     str2 = str2 + str1;
 

@@ -264,13 +264,13 @@ namespace WindowsFormsApplication_AirSet
                             if (b_Dim_Mode == 0x0E)
                             {
                                 // Only the first five time fields are scaled, because TsDimTim[5]
-                                // already holds the slew rate. Example: 3 becomes 300. Raw values
-                                // above 655 no longer fit a ushort after ×100.
+                                // already holds the slew rate. Example: 3 becomes 300. The product
+                                // stays a double, so raw values above 655 are not cut to 16 bits.
                                 for (byte i = 0; i < 5; i++)
                                 {
                                     double Val = TsDimTim[i];
                                     Val *= 100;
-                                    TsDimTim[i] = (ushort)Val;
+                                    TsDimTim[i] = Val;
                                 }
                             }
 
@@ -367,6 +367,7 @@ namespace WindowsFormsApplication_AirSet
 
             if (7 == bStatus_NFC_Read_In_Process)
             {
+                clo_v2_halves_read = 0;
                 if (NFC_V2.Read())
                 {
                     // Check sum
@@ -396,6 +397,7 @@ namespace WindowsFormsApplication_AirSet
                                 CLO_DimLev[i] = L_dim;
                                 CLO_DimTim[i] = L_time;
                             }
+                            clo_v2_halves_read++;
                         }
 
                         label_STATUS.Text = str_Reading + "50%";
@@ -436,6 +438,7 @@ namespace WindowsFormsApplication_AirSet
                                 CLO_DimLev[i+7] = L_dim;
                                 CLO_DimTim[i+7] = L_time;
                             }
+                            clo_v2_halves_read++;
                         }
 
                         label_STATUS.Text = str_Reading + "60%";
@@ -448,11 +451,12 @@ namespace WindowsFormsApplication_AirSet
                 }
 
                 // Recaluate dimming level
-                if (frmHome.GetCLOEna())
+                if (frmHome.GetCLOEna() && clo_v2_halves_read == 2)
                 {
                     {
-                        // Runs in place once per round, after both halves are loaded. After this,
-                        // CLO_DimLev holds percentages rather than raw 0..1024 values.
+                        // Runs in place once per round, only when both halves were loaded in this
+                        // round, so values converted in an earlier round are not converted again.
+                        // After this, CLO_DimLev holds percentages rather than raw 0..1024 values.
                         for(byte i=0;i<14;i++)
                         {
                             // Rounds the percentage up to the next 0.5 step. Examples: 100 gives
@@ -911,6 +915,7 @@ namespace WindowsFormsApplication_AirSet
 
             if (13 == bStatus_NFC_Read_In_Process)
             {
+                d4i_id_first_read = false;
                 if (tBtn_D4i.Visible)
                 {
                     if (NFC_V2.Read())
@@ -925,6 +930,7 @@ namespace WindowsFormsApplication_AirSet
                                 str += ((char)NFC_V2.ReadBuffer[i]).ToString();
                             }
                             frmD4i.Show_ID_String(str);
+                            d4i_id_first_read = true;
                             label_STATUS.Text = str_Reading + "90%";
                         }
                     }
@@ -961,7 +967,7 @@ namespace WindowsFormsApplication_AirSet
                     if (NFC_V2.Read())
                     {
                         // Check sum
-                        if (CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0, 32) == 0)
+                        if (CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0, 32) == 0 && d4i_id_first_read)
                         {
                             // Pro_ID String
                             string str = null;
@@ -974,7 +980,7 @@ namespace WindowsFormsApplication_AirSet
                             str_all = frmD4i.Get_ID_String();
                             // Appends to the text shown by state 13 in this round, giving up to 60
                             // characters with any NUL bytes left in. This state must stay directly
-                            // after state 13.
+                            // after state 13; if state 13 failed, the earlier text stays.
                             str_all += str;
                             frmD4i.Show_ID_String(str_all);
                             label_STATUS.Text = str_Reading + "95%";

@@ -110,6 +110,8 @@ namespace WindowsFormsApplication_AirSet
 
         string profile_name = "";
         Boolean nfc_v2_read_fail = false;
+        byte clo_v2_halves_read = 0;    // CLO halves (states 7 and 8) loaded in this read round
+        bool d4i_id_first_read = false; // first half of the D4i ID string loaded in this read round
         byte wr_block_str  = 0;
         byte wr_block_end  = 0;
         byte HW_Rev_Read;
@@ -128,7 +130,9 @@ namespace WindowsFormsApplication_AirSet
             }
             catch
             {
+                // The pages are not made, so the program closes as the message says.
                 label_STATUS.Text = str_Err1;
+                Close();
                 return;
             }
             frmHome = new FormHome();

@@ -26,6 +26,21 @@ namespace WindowsFormsApplication_AirSet.Tests
         }
 
         [Fact]
+        public void Read_PercentTimerTimeTooLarge_LeavesTimerPage()
+        {
+            using (App app = new App(DialogResult.Abort))
+            {
+                // Mode 14 (percent timer) with a first step time of 700: x100 it does not fit 16
+                // bits, so it must not come out as 4464 (44.64 %).
+                app.SetRecord(0x20, new byte[] { 0x06, 0xD6, 0x0E, 0xFF, 0x04, 0x00, 0x02, 0xBC, 0x03, 0x33, 0x00, 0x14, 0x02, 0x00, 0x00, 0x0A, 0x02, 0x00, 0x00, 0x0A, 0x02, 0x00, 0x00, 0x0A, 0x04, 0x00, 0x00, 0x3C }, 0xFF);
+                NumericUpDown time1 = App.Find<NumericUpDown>(app.Field<FormTmrDim>("frmTmr"), "TmDim_Tim1_Pcnt");
+                decimal shown = time1.Value;
+                Gen1Tests.ReadOnce(app);
+                Assert.Equal(shown, time1.Value);
+            }
+        }
+
+        [Fact]
         public void Stop_EndsRead()
         {
             using (App app = new App(DialogResult.Abort))

@@ -42,12 +42,31 @@ namespace WindowsFormsApplication_AirSet.Tests
             Assert.True(App.WaitFor(() => app.Field<ToolStripButton>("tBtn_Read").Enabled));
         }
 
+        // The constant-lumen page holds the example driver's table: first and last level, last time.
+        static void AssertCloPageAsInDriver(App app)
+        {
+            decimal[] lev = new decimal[14];
+            ushort[] tim = new ushort[14];
+            app.Field<FormCLO>("frmCLO").GetConfig(ref lev, ref tim);
+            Assert.Equal(80m, lev[0]);
+            Assert.Equal(93m, lev[13]);
+            Assert.Equal(48, tim[12]);
+        }
+
         [Fact]
         public void Connect_ShowsProgrammerVersion()
         {
             using (App app = Start())
             {
                 Assert.Equal("NFC Programmer Gen2: 2.1", app.Status);
+
+                // A programmer that gives no answer to the first query is asked again.
+                app.SetEntry("version gen2", null);
+                app.Click("tBtn_nfc");
+                App.Pump(500);
+                Assert.Equal("NFC Programmer Gen2", app.Status);
+                app.SetEntry("version gen2", "02 01");
+                Assert.True(App.WaitFor(() => app.Status == "NFC Programmer Gen2: 2.1", 3000), app.Status);
             }
         }
 
@@ -70,12 +89,7 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Assert.True(app.Field<ToolStripButton>("tBtn_D4i").Visible);
                 Assert.False(app.Field<ToolStripButton>("tBtn_DMX").Visible);
 
-                decimal[] lev = new decimal[14];
-                ushort[] tim = new ushort[14];
-                app.Field<FormCLO>("frmCLO").GetConfig(ref lev, ref tim);
-                Assert.Equal(80m, lev[0]);
-                Assert.Equal(93m, lev[13]);
-                Assert.Equal(48, tim[12]);
+                AssertCloPageAsInDriver(app);
 
                 DAL dal = app.Field<DAL>("frmDAL");
                 Assert.Equal(170, dal.Get_MinimumLevel());
@@ -159,6 +173,8 @@ namespace WindowsFormsApplication_AirSet.Tests
 
                 app.Click("tBn_OffLine_Save");
                 Assert.True(App.WaitFor(() => app.Status == "Sync profile OK"));
+                App.Pump(300);
+                Assert.True(App.Find<Button>(app.Field<FormHome>("frmHome"), "Flag_OK").Visible);
 
                 Assert.Equal("4E 49 47 48 54 2D 32", app.Entry("offline name"));
                 Assert.Equal("07 08 0A FF", app.Entry("offline 20"));
@@ -188,6 +204,24 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Assert.False(home.GetLampOTPEna());
                 Assert.Equal(1750, home.GetIoutSet());
                 Assert.True(home.GetCLOEna());
+            }
+        }
+
+        [Fact]
+        public void Read_BadCloRecordInALaterRound_KeepsCloPage()
+        {
+            using (App app = Start())
+            {
+                app.Click("tBtn_Read");
+                Assert.True(App.WaitFor(() => app.Status == ReadOK));
+                // Byte 31 of the first CLO record (blocks 0x30-0x37) spoiled for the next rounds.
+                Gen1Tests.Spoil(app, 0x30);
+                Assert.True(App.WaitFor(() => app.Status != ReadOK));
+                Assert.True(App.WaitFor(() => app.Status == ReadOK));
+                app.Click("tBtn_Read");
+                Assert.True(App.WaitFor(() => app.Field<ToolStripButton>("tBtn_Write").Enabled));
+
+                AssertCloPageAsInDriver(app);
             }
         }
     }
