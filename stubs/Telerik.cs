@@ -18,7 +18,7 @@ namespace Telerik.WinControls.Themes
 
 namespace Telerik.WinControls
 {
-    // Only the target of an alias in FrmMain.10.cs; nothing calls it.
+    // Only the target of an alias in FrmMain.NfcGen2Write.cs; nothing calls it.
     public static class RadMessageBox
     {
     }
