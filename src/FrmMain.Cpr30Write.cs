@@ -11,9 +11,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
-using Telerik.WinControls.Themes.Fluent;
 using WindowsFormsApplication_AirSet.Properties;
-using Telerik.WinControls;
 using Telerik.WinControls.UI;
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.Enumerations;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 
 namespace WindowsFormsApplication_AirSet
 {

@@ -4,10 +4,7 @@ using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using lormeZa_DLL_OBID_4NET_API.NFC_V2;
 

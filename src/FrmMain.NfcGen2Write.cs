@@ -5,12 +5,6 @@ using Telerik.WinControls.UI;
 using System.Xml.Serialization;
 using System.Security.Permissions;
 using System.Security.Principal;
-using CheckBox = System.Windows.Forms.CheckBox;
-using HorizontalAlignment = System.Drawing.StringAlignment;
-using Label = System.Windows.Forms.Label;
-using MessageBox = Telerik.WinControls.RadMessageBox;
-using Point = System.Drawing.Point;
-using Size = System.Drawing.Size;
 using System.Text;
 
 namespace WindowsFormsApplication_AirSet

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using FEIG;
 using System.Xml;
-using OBIDISC4NET;
-using Telerik.WinControls;
 using PROXDLL;
 using lormeZa_DLL_OBID_4NET_API.NFC_V2;
 

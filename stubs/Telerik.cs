@@ -1,6 +1,6 @@
 // Stand-in for the Telerik WinForms controls that the pages use (RadTrackBar, RadToggleSwitch,
-// FluentTheme, RadMessageBox), built on the plain Windows Forms controls with only the members
-// that the files call. No theming.
+// FluentTheme), built on the plain Windows Forms controls with only the members that the files
+// call. No theming.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -14,14 +14,6 @@ namespace Telerik.WinControls.Enumerations
 namespace Telerik.WinControls.Themes
 {
     public class FluentTheme : Component { }
-}
-
-namespace Telerik.WinControls
-{
-    // Only the target of an alias in FrmMain.NfcGen2Write.cs; nothing calls it.
-    public static class RadMessageBox
-    {
-    }
 }
 
 namespace Telerik.WinControls.UI
