@@ -38,7 +38,7 @@ namespace WindowsFormsApplication_AirSet
                     bStatus_USB_Read_In_Process = 1 + 1;
                     // The 100 ms wait comes before ReceiveMessage is called. Once a reply is
                     // handled, the next request follows after 5 ms.
-                    tmr_usb_Read.Interval = 100;
+                    tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                     tmr_usb_Read.Start();
                 }
                 else
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication_AirSet
                 data[7] = CrcCheck.GetChecksum(data, 1, 7);
                 CBL_PRG.SendMessage(data, 8);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (4 == bStatus_USB_Read_In_Process)
@@ -184,7 +184,7 @@ namespace WindowsFormsApplication_AirSet
                 data[7] = CrcCheck.GetChecksum(data, 1, 7);
                 CBL_PRG.SendMessage(data, 8);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (6 == bStatus_USB_Read_In_Process)
@@ -237,7 +237,7 @@ namespace WindowsFormsApplication_AirSet
                 data[7] = CrcCheck.GetChecksum(data, 1, 7);
                 CBL_PRG.SendMessage(data, 8);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (8 == bStatus_USB_Read_In_Process)
@@ -296,7 +296,7 @@ namespace WindowsFormsApplication_AirSet
                 data[7] = CrcCheck.GetChecksum(data, 1, 7);
                 CBL_PRG.SendMessage(data, 8);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (10 == bStatus_USB_Read_In_Process)
@@ -358,7 +358,7 @@ namespace WindowsFormsApplication_AirSet
                 data[7] = CrcCheck.GetChecksum(data, 1, 7);
                 CBL_PRG.SendMessage(data, 8);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (12 == bStatus_USB_Read_In_Process)
@@ -442,7 +442,7 @@ namespace WindowsFormsApplication_AirSet
                 data[7] = CrcCheck.GetChecksum(data, 1, 7);
                 CBL_PRG.SendMessage(data, 8);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (14 == bStatus_USB_Read_In_Process)
@@ -635,7 +635,7 @@ namespace WindowsFormsApplication_AirSet
                 // This also runs on the final pass. TmrLoop is set again in states 15 and 19
                 // before reuse.
                 TmrLoop++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (17 == bStatus_USB_Read_In_Process)
@@ -704,7 +704,7 @@ namespace WindowsFormsApplication_AirSet
                 data[8] = CrcCheck.GetChecksum(data, 1, 8);
                 CBL_PRG.SendMessage(data, 9);
                 bStatus_USB_Read_In_Process++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (19 == bStatus_USB_Read_In_Process)
@@ -802,7 +802,7 @@ namespace WindowsFormsApplication_AirSet
                     bStatus_USB_Read_In_Process += 2;
                 }
                 TmrLoop++;
-                tmr_usb_Read.Interval = 100;
+                tmr_usb_Read.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Read.Start();
             }
             else if (21 == bStatus_USB_Read_In_Process)

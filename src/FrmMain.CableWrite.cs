@@ -40,7 +40,7 @@ namespace WindowsFormsApplication_AirSet
                 {
                     label_STATUS.Text = str_Writing;
                     bStatus_USB_Write_In_Process++;
-                    tmr_usb_Write.Interval = 100;
+                    tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                     tmr_usb_Write.Start();
                 }
                 else
@@ -105,7 +105,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[9] = CrcCheck.GetChecksum(bdata, 1, 9);
                 CBL_PRG.SendMessage(bdata, 10);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (4 == bStatus_USB_Write_In_Process)
@@ -145,7 +145,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[9] = CrcCheck.GetChecksum(bdata, 1, 9);
                 CBL_PRG.SendMessage(bdata, 10);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (6 == bStatus_USB_Write_In_Process)
@@ -196,7 +196,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[10] = CrcCheck.GetChecksum(bdata, 1, 10);
                 CBL_PRG.SendMessage(bdata, 11);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (8 == bStatus_USB_Write_In_Process)
@@ -247,7 +247,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[10] = CrcCheck.GetChecksum(bdata, 1, 10);
                 CBL_PRG.SendMessage(bdata, 11);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (10 == bStatus_USB_Write_In_Process)
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication_AirSet
                     bStatus_USB_Write_In_Process = (byte)(bStatus_USB_Write_In_Process + 2);
                 }
                 TmrLoop++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (13 == bStatus_USB_Write_In_Process)
@@ -382,7 +382,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[8] = CrcCheck.GetChecksum(bdata, 1, 8);
                 CBL_PRG.SendMessage(bdata, 9);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (15 == bStatus_USB_Write_In_Process)
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[12] = CrcCheck.GetChecksum(bdata, 1, 12);
                 CBL_PRG.SendMessage(bdata, 13);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (17 == bStatus_USB_Write_In_Process)
@@ -546,7 +546,7 @@ namespace WindowsFormsApplication_AirSet
                     bStatus_USB_Write_In_Process = (byte)(bStatus_USB_Write_In_Process + 2);
                 }
                 TmrLoop++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (20 == bStatus_USB_Write_In_Process)
@@ -576,7 +576,7 @@ namespace WindowsFormsApplication_AirSet
                 bdata[9] = CrcCheck.GetChecksum(bdata, 1, 9);
                 CBL_PRG.SendMessage(bdata, 10);
                 bStatus_USB_Write_In_Process++;
-                tmr_usb_Write.Interval = 100;
+                tmr_usb_Write.Interval = cbl_v1_set_read_dly_ms;
                 tmr_usb_Write.Start();
             }
             else if (22 == bStatus_USB_Write_In_Process)

@@ -25,7 +25,7 @@ namespace WindowsFormsApplication_AirSet
             tmr_nfc_v2_read.Stop();
             // 200 ms is the default gap between request and collection. States 9 to 15 may change
             // it before restarting.
-            tmr_nfc_v2_read.Interval = 200;
+            tmr_nfc_v2_read.Interval = nfc_v2_set_read_dly_ms;
             update_write_Cycle(false, null);
 
             // Check Connect
@@ -642,7 +642,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         byte StartAddr = 72;
                         NFC_V2.Read_NFC_blocks(StartAddr, 8);
-                        tmr_nfc_v2_read.Interval = 200;
+                        tmr_nfc_v2_read.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -697,7 +697,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         byte StartAddr = 88;
                         NFC_V2.Read_NFC_blocks(StartAddr, 8);
-                        tmr_nfc_v2_read.Interval = 200;
+                        tmr_nfc_v2_read.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -810,7 +810,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         byte StartAddr = 104;
                         NFC_V2.Read_NFC_blocks(StartAddr, 8);
-                        tmr_nfc_v2_read.Interval = 200;
+                        tmr_nfc_v2_read.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -896,7 +896,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         byte StartAddr = 112;
                         NFC_V2.Read_NFC_blocks(StartAddr, 8);
-                        tmr_nfc_v2_read.Interval = 200;
+                        tmr_nfc_v2_read.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -944,7 +944,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         byte StartAddr = 120;
                         NFC_V2.Read_NFC_blocks(StartAddr, 8);
-                        tmr_nfc_v2_read.Interval = 200;
+                        tmr_nfc_v2_read.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {

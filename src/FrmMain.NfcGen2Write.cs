@@ -73,7 +73,7 @@ namespace WindowsFormsApplication_AirSet
                 bStatus_NFC_Write_In_Process++;
 
                 // 200 ms before step 2 calls Read() to collect this block.
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
 
             }
@@ -102,7 +102,7 @@ namespace WindowsFormsApplication_AirSet
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
 
             }
@@ -170,7 +170,7 @@ namespace WindowsFormsApplication_AirSet
                 Byte addr = 0x10;
                 NFC_V2.Read_NFC_blocks(addr, 8);
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 bStatus_NFC_Write_In_Process++;
 
                 tmr_nfc_v2_write.Start();
@@ -269,7 +269,7 @@ namespace WindowsFormsApplication_AirSet
                                 NFC_V2.Write_NFC_blocks(0x12, 0x06, tbuf);
 
                                 // 200 ms before step 4 reads the region again to check the write.
-                                tmr_nfc_v2_write.Interval = 200;
+                                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                             }
                             else
                             {
@@ -315,7 +315,7 @@ namespace WindowsFormsApplication_AirSet
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
             }
             else if (7 == bStatus_NFC_Write_In_Process)
@@ -455,7 +455,7 @@ namespace WindowsFormsApplication_AirSet
 
                         NFC_V2.Write_NFC_blocks(0x20, 0x08, tbuf);
 
-                        tmr_nfc_v2_write.Interval = 200;
+                        tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication_AirSet
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
 
             }
@@ -591,7 +591,7 @@ namespace WindowsFormsApplication_AirSet
 
                         NFC_V2.Write_NFC_blocks(0x28, 0x08, tbuf);
 
-                        tmr_nfc_v2_write.Interval = 200;
+                        tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -620,7 +620,7 @@ namespace WindowsFormsApplication_AirSet
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
             }
             else if (11 == bStatus_NFC_Write_In_Process)
@@ -697,7 +697,7 @@ namespace WindowsFormsApplication_AirSet
 
                         NFC_V2.Write_NFC_blocks(0x30, 0x08, tbuf);
 
-                        tmr_nfc_v2_write.Interval = 200;
+                        tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -725,7 +725,7 @@ namespace WindowsFormsApplication_AirSet
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
             }
             else if (13 == bStatus_NFC_Write_In_Process)
@@ -767,7 +767,7 @@ namespace WindowsFormsApplication_AirSet
 
                         NFC_V2.Write_NFC_blocks(0x38, 0x08, tbuf);
 
-                        tmr_nfc_v2_write.Interval = 200;
+                        tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -796,7 +796,7 @@ namespace WindowsFormsApplication_AirSet
                 NFC_V2.Read_NFC_blocks(addr, 8);
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 200;
+                tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
             }
             else if (15 == bStatus_NFC_Write_In_Process)
@@ -859,7 +859,7 @@ namespace WindowsFormsApplication_AirSet
 
                         NFC_V2.Write_NFC_blocks(0x61, 0x03, tbuf);
 
-                        tmr_nfc_v2_write.Interval = 200;
+                        tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                     }
                     else
                     {
@@ -890,7 +890,7 @@ namespace WindowsFormsApplication_AirSet
 
                     NFC_V2.Read_NFC_blocks(DAL_Block, 8);
 
-                    tmr_nfc_v2_write.Interval = 200;
+                    tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 }
                 else
                 {
@@ -953,7 +953,7 @@ namespace WindowsFormsApplication_AirSet
 
                             NFC_V2.Write_NFC_blocks(0x48, 8, tbuf);
 
-                            tmr_nfc_v2_write.Interval = 200;
+                            tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                         }
                         else
                         {
@@ -987,7 +987,7 @@ namespace WindowsFormsApplication_AirSet
 
                     NFC_V2.Read_NFC_blocks(D4i_Block, 8);
 
-                    tmr_nfc_v2_write.Interval = 200;
+                    tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 }
                 else
                 {
@@ -1095,7 +1095,7 @@ namespace WindowsFormsApplication_AirSet
 
                             NFC_V2.Write_NFC_blocks(88, 8, tbuf);
 
-                            tmr_nfc_v2_write.Interval = 200;
+                            tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                         }
                         else
                         {
@@ -1129,7 +1129,7 @@ namespace WindowsFormsApplication_AirSet
 
                     NFC_V2.Read_NFC_blocks(D4i_Block, 8);
 
-                    tmr_nfc_v2_write.Interval = 200;
+                    tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 }
                 else
                 {
@@ -1226,7 +1226,7 @@ namespace WindowsFormsApplication_AirSet
 
                             NFC_V2.Write_NFC_blocks(104, 8, tbuf);
 
-                            tmr_nfc_v2_write.Interval = 200;
+                            tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                         }
                         else
                         {
@@ -1260,7 +1260,7 @@ namespace WindowsFormsApplication_AirSet
 
                     NFC_V2.Read_NFC_blocks(D4i_Block, 8);
 
-                    tmr_nfc_v2_write.Interval = 200;
+                    tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 }
                 else
                 {
@@ -1343,7 +1343,7 @@ namespace WindowsFormsApplication_AirSet
 
                             NFC_V2.Write_NFC_blocks(112, 8, tbuf);
 
-                            tmr_nfc_v2_write.Interval = 200;
+                            tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                         }
                         else
                         {
@@ -1377,7 +1377,7 @@ namespace WindowsFormsApplication_AirSet
 
                     NFC_V2.Read_NFC_blocks(D4i_Block, 8);
 
-                    tmr_nfc_v2_write.Interval = 200;
+                    tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                 }
                 else
                 {
@@ -1459,7 +1459,7 @@ namespace WindowsFormsApplication_AirSet
 
                             NFC_V2.Write_NFC_blocks(120, 8, tbuf);
 
-                            tmr_nfc_v2_write.Interval = 200;
+                            tmr_nfc_v2_write.Interval = nfc_v2_set_read_dly_ms;
                         }
                         else
                         {

@@ -97,7 +97,7 @@ namespace WindowsFormsApplication_AirSet
         ushort[] CLO_DimTim = new ushort[14];
 
         const ushort cbl_v1_set_read_dly_ms = 100;
-        const ushort nfv_v2_set_read_dly_ms = 200;
+        const ushort nfc_v2_set_read_dly_ms = 200;
 
         CheckSum.CRC CrcCheck = new CheckSum.CRC();
         NFC_FUNC.NFC NFC_V1 = new NFC_FUNC.NFC();
