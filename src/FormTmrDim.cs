@@ -416,14 +416,14 @@ namespace WindowsFormsApplication_AirSet
         /// <param name="mode">The dimming mode (4 or 11=Traditional, 14=Percentage, 15=MidNight).</param>
         /// <param name="TsDimLev">Array to fill with 6 brightness level values (%).</param>
         /// <param name="TsDimTim">Array to fill with 6 time values; the sixth is always 0xFFFF.</param>
-        /// <param name="SlewRatw">Receives the fade time in seconds (1-3600, 60 if unreadable).</param>
+        /// <param name="SlewRate">Receives the fade time in seconds (1-3600, 60 if unreadable).</param>
         /// <remarks>
         /// Time units vary by mode:
         /// - Traditional mode: first value in seconds, the others converted from hours to seconds
         /// - Percentage mode: percentage multiplied by 100
         /// - MidNight mode: hours converted to seconds
         /// </remarks>
-        public void GetConfig(byte mode, ref UInt16[] TsDimLev, ref double[] TsDimTim, ref UInt16 SlewRatw)
+        public void GetConfig(byte mode, ref UInt16[] TsDimLev, ref double[] TsDimTim, ref UInt16 SlewRate)
         {
             // Modes 4 and 11 both read the traditional panel. Another mode value leaves all three
             // outputs unchanged. The arrays must hold at least 6 elements.
@@ -448,11 +448,11 @@ namespace WindowsFormsApplication_AirSet
                 TsDimTim[5] = 0xffff;
                 // Convert.ToUInt16 fails only outside 0..65535. Such a failure gives 60 s, and the
                 // result is then held within 1..3600.
-                try { SlewRatw = Convert.ToUInt16(Fadetime.Value); }
-                catch { SlewRatw = 60; }
+                try { SlewRate = Convert.ToUInt16(Fadetime.Value); }
+                catch { SlewRate = 60; }
                 finally { 
-                    if(SlewRatw < 1){ SlewRatw = 1; }
-                    if (SlewRatw > 3600) { SlewRatw = 3600; }
+                    if(SlewRate < 1){ SlewRate = 1; }
+                    if (SlewRate > 3600) { SlewRate = 3600; }
                 }
             }
 
@@ -472,11 +472,11 @@ namespace WindowsFormsApplication_AirSet
                 TsDimTim[3] = (UInt16)((this.TmDim_Tim4_Pcnt.Value) * 100);
                 TsDimTim[4] = (UInt16)((this.TmDim_Tim5_Pcnt.Value) * 100);
                 TsDimTim[5] = 0xffff;
-                try { SlewRatw = Convert.ToUInt16(Fadetime_Pcnt.Value); }
-                catch { SlewRatw = 60; }
+                try { SlewRate = Convert.ToUInt16(Fadetime_Pcnt.Value); }
+                catch { SlewRate = 60; }
                 finally { 
-                    if(SlewRatw < 1){ SlewRatw = 1; }
-                    if (SlewRatw > 3600) { SlewRatw = 3600; }
+                    if(SlewRate < 1){ SlewRate = 1; }
+                    if (SlewRate > 3600) { SlewRate = 3600; }
                 }
             }
 
@@ -496,11 +496,11 @@ namespace WindowsFormsApplication_AirSet
                 TsDimTim[3] = (UInt16)((this.TmDim_Tim4_Mid.Value) * 3600);
                 TsDimTim[4] = (UInt16)((this.TmDim_Tim5_Mid.Value) * 3600);
                 TsDimTim[5] = 0xffff;
-                try { SlewRatw = Convert.ToUInt16(Fadetime_Mid.Value); }
-                catch { SlewRatw = 60; }
+                try { SlewRate = Convert.ToUInt16(Fadetime_Mid.Value); }
+                catch { SlewRate = 60; }
                 finally { 
-                    if(SlewRatw < 1){ SlewRatw = 1; }
-                    if (SlewRatw > 3600) { SlewRatw = 3600; }
+                    if(SlewRate < 1){ SlewRate = 1; }
+                    if (SlewRate > 3600) { SlewRate = 3600; }
                 }
             }
         }
@@ -512,11 +512,11 @@ namespace WindowsFormsApplication_AirSet
         /// <param name="mode">The dimming mode (4 or 11=Traditional, 14=Percentage, 15=MidNight).</param>
         /// <param name="TsDimLev">Array of 6 brightness level values (%) to set.</param>
         /// <param name="TsDimTim">Array of time values in the stored format.</param>
-        /// <param name="SlewRatw">Fade time in seconds.</param>
+        /// <param name="SlewRate">Fade time in seconds.</param>
         /// <remarks>
         /// Converts time values from the stored format back to the display format; invalid values are ignored.
         /// </remarks>
-        public void SetConfig(byte mode, UInt16[] TsDimLev, double[] TsDimTim, UInt16 SlewRatw)
+        public void SetConfig(byte mode, UInt16[] TsDimLev, double[] TsDimTim, UInt16 SlewRate)
         {
             // Converts stored values back to display units: seconds / 3600 for hours, and / 100
             // for percent. Each block stops at the first value outside its control's range, since
@@ -541,7 +541,7 @@ namespace WindowsFormsApplication_AirSet
                     this.TmDim_Tim5.Value = (Decimal)((TsDimTim[4]) / 3600.0);
 
                     // Fade time goes in through Value; CmpConfig compares it as text.
-                    this.Fadetime.Value = SlewRatw;
+                    this.Fadetime.Value = SlewRate;
                 }
                 catch { }
             }
@@ -564,7 +564,7 @@ namespace WindowsFormsApplication_AirSet
                     this.TmDim_Tim4_Pcnt.Value = (Decimal)((TsDimTim[3]) / 100.0);
                     this.TmDim_Tim5_Pcnt.Value = (Decimal)((TsDimTim[4]) / 100.0);
 
-                    this.Fadetime_Pcnt.Value = SlewRatw;
+                    this.Fadetime_Pcnt.Value = SlewRate;
                 }
                 catch { }
 
@@ -587,7 +587,7 @@ namespace WindowsFormsApplication_AirSet
                     this.TmDim_Tim4_Mid.Value = (Decimal)((TsDimTim[3]) / 3600.0);
                     this.TmDim_Tim5_Mid.Value = (Decimal)((TsDimTim[4]) / 3600.0);
 
-                    this.Fadetime_Mid.Value = SlewRatw;
+                    this.Fadetime_Mid.Value = SlewRate;
                 }
                 catch { }
             }
@@ -600,12 +600,12 @@ namespace WindowsFormsApplication_AirSet
         /// <param name="mode">The dimming mode to compare (4=Traditional, 14=Percentage, 15=MidNight).</param>
         /// <param name="TsDimLev">Reference array of 6 brightness level values (%) to compare.</param>
         /// <param name="TsDimTim">Reference array of time values to compare.</param>
-        /// <param name="SlewRatw">Fade time reference value to compare.</param>
+        /// <param name="SlewRate">Fade time reference value to compare.</param>
         /// <returns>True if configurations differ, false if they match.</returns>
         /// <remarks>
         /// Compares all 6 brightness levels, the first 5 time values, and the fade time, converting times the same way as SetConfig.
         /// </remarks>
-        public bool CmpConfig(byte mode, UInt16[] TsDimLev, double[] TsDimTim, UInt16 SlewRatw)
+        public bool CmpConfig(byte mode, UInt16[] TsDimLev, double[] TsDimTim, UInt16 SlewRate)
         {
             // Only modes 4, 14 and 15 are compared; for any other value the result is false. The
             // first mismatch returns true immediately. Time values are converted as in SetConfig,
@@ -647,7 +647,7 @@ namespace WindowsFormsApplication_AirSet
                     return true;
 
                 // Compared as text, matching how SetConfig writes the fade time.
-                if (this.Fadetime.Text != SlewRatw.ToString())
+                if (this.Fadetime.Text != SlewRate.ToString())
                     return true;
             }
 
@@ -686,7 +686,7 @@ namespace WindowsFormsApplication_AirSet
                 if (this.TmDim_Tim5_Pcnt.Value != (Decimal)((TsDimTim[4]) / 100.0))
                     return true;
 
-                if (this.Fadetime_Pcnt.Text != SlewRatw.ToString())
+                if (this.Fadetime_Pcnt.Text != SlewRate.ToString())
                     return true;
             }
 
@@ -726,7 +726,7 @@ namespace WindowsFormsApplication_AirSet
                 if (this.TmDim_Tim5_Mid.Value != (Decimal)((TsDimTim[4]) / 3600.0))
                     return true;
 
-                if (this.Fadetime_Mid.Text != SlewRatw.ToString())
+                if (this.Fadetime_Mid.Text != SlewRate.ToString())
                     return true;
             }
 

@@ -68,7 +68,7 @@ namespace WindowsFormsApplication_AirSet
                 bool bTmp = false;
                 // Cleared on every pass so a tag whose version bytes fail the test below does not
                 // keep the previous tag's hardware revision. Block 96 must be read before the
-                // model block, because UI_change_by_ModuleNome uses this value.
+                // model block, because UI_change_by_ModelName uses this value.
                 HW_Rev_Read = 0;
 
                 if (NFC_CPR30.ReadBlock(96))
@@ -106,7 +106,7 @@ namespace WindowsFormsApplication_AirSet
                         }
                         frmHome.SetDrvModel(TsTmp);
 
-                        UI_change_by_ModuleNome(TsTmp, HW_Rev_Read);
+                        UI_change_by_ModelName(TsTmp, HW_Rev_Read);
                     }
                     else
                     {

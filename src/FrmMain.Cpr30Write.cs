@@ -124,7 +124,7 @@ namespace WindowsFormsApplication_AirSet
                         }
 
                         frmHome.SetDrvModel(model);
-                        UI_change_by_ModuleNome(model, HW_Rev_Read);
+                        UI_change_by_ModelName(model, HW_Rev_Read);
                         bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         read_retry_times = 3;
                     }
@@ -141,7 +141,7 @@ namespace WindowsFormsApplication_AirSet
                         read_retry_times = 3;
                     }
 
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -180,7 +180,7 @@ namespace WindowsFormsApplication_AirSet
                         bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         read_retry_times = 3;
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -284,7 +284,7 @@ namespace WindowsFormsApplication_AirSet
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                             read_retry_times = 3;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -440,7 +440,7 @@ namespace WindowsFormsApplication_AirSet
                         frmHome.SetIoutRead(iMax);
                         bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -547,7 +547,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -639,7 +639,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -700,7 +700,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -745,7 +745,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                 }
                 else
@@ -790,7 +790,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
 
                     }
                 }
@@ -850,7 +850,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                       
                     }                   
                 }
@@ -917,7 +917,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                        
                     }
                     else
@@ -1021,7 +1021,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                       
                     }
                     else
@@ -1131,7 +1131,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                       
                     }
                     else
@@ -1228,7 +1228,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                       
                     }
                     else
@@ -1326,7 +1326,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                       
                     }
                     else

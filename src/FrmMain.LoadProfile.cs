@@ -74,9 +74,9 @@ namespace WindowsFormsApplication_AirSet
                         if (null != myXmlNode)
                         {
                             // bDaliTmr has to be resolved before this point because it is passed
-                            // into UI_change_by_ModuleNome.
+                            // into UI_change_by_ModelName.
                             frmHome.SetDrvModel(myXmlNode.InnerText);
-                            UI_change_by_ModuleNome(myXmlNode.InnerText, bDaliTmr);
+                            UI_change_by_ModelName(myXmlNode.InnerText, bDaliTmr);
                         }
 
                         myXmlNode = xmlDoc.GetElementsByTagName("ioset")[0];

@@ -80,7 +80,7 @@ namespace WindowsFormsApplication_AirSet
                         bool bCommunicationError = false;
 
                         // HW_Rev_Read is cleared first so that a failed read or a 0 or 255
-                        // revision passes 0 to UI_change_by_ModuleNome. Block 96 must stay ahead
+                        // revision passes 0 to UI_change_by_ModelName. Block 96 must stay ahead
                         // of block 0 because that call uses HW_Rev_Read.
                         HW_Rev_Read = 0;
                         if ((NFC_V1.ReadBlock(96)))
@@ -121,7 +121,7 @@ namespace WindowsFormsApplication_AirSet
                                     strTemp += ((char)NFC_V1.g_aryAnswer[i]).ToString();
                                 }
                                 frmHome.SetDrvModel(strTemp);
-                                UI_change_by_ModuleNome(strTemp, HW_Rev_Read);
+                                UI_change_by_ModelName(strTemp, HW_Rev_Read);
                             }
                             else
                                 bCommunicationError = true;
@@ -378,7 +378,7 @@ namespace WindowsFormsApplication_AirSet
                         // below.
                         if ((NFC_V1.ReadBlock(97)))
                         {
-                            string str_Total_hous = null;
+                            string str_Total_hours = null;
                             UInt16 UTemp16_value1;
                             UInt16 UTemp16_value2;
 
@@ -386,7 +386,7 @@ namespace WindowsFormsApplication_AirSet
                             // the sum check (0+0+255 = 255), and the second record could win.
                             if ((NFC_V1.g_aryAnswer[0] == 0) && (NFC_V1.g_aryAnswer[1] == 0) && (NFC_V1.g_aryAnswer[2] == 255) && (NFC_V1.g_aryAnswer[3] == 255))
                             {
-                                str_Total_hous = "0 " + str_Hours;
+                                str_Total_hours = "0 " + str_Hours;
                             }
                             else
                             {
@@ -405,14 +405,14 @@ namespace WindowsFormsApplication_AirSet
                                     UTemp16_value2 = NFC_V1.ReadWordFromBuffer(4);
 
                                 if (UTemp16_value1 > UTemp16_value2)
-                                    str_Total_hous = UTemp16_value1.ToString();
+                                    str_Total_hours = UTemp16_value1.ToString();
                                 else
-                                    str_Total_hous = UTemp16_value2.ToString();
+                                    str_Total_hours = UTemp16_value2.ToString();
 
-                                str_Total_hous = str_Total_hous + " " + str_Hours;
+                                str_Total_hours = str_Total_hours + " " + str_Hours;
 
                             }
-                            frmCLO.SetTotalHours(str_Total_hous);
+                            frmCLO.SetTotalHours(str_Total_hours);
 
                             decimal decimalTemp1;
                             decimalTemp1 = 0.0M;

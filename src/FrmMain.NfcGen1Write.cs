@@ -100,7 +100,7 @@ namespace WindowsFormsApplication_AirSet
                         // the appended text.
                         for (byte j = 0; j < NFC_V1.g_aryAnswer.Length; j++) { Model_Str += ((char)NFC_V1.g_aryAnswer[j]).ToString(); }
                         frmHome.SetDrvModel(Model_Str);
-                        UI_change_by_ModuleNome(Model_Str, HW_Rev_Read);
+                        UI_change_by_ModelName(Model_Str, HW_Rev_Read);
                         bStatus_NFC_Write_In_Process++;
                         read_retry_times = 3;
                     }
@@ -113,7 +113,7 @@ namespace WindowsFormsApplication_AirSet
                         else
                         { bStatus_NFC_Write_In_Process++; read_retry_times = 3;}
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -147,7 +147,7 @@ namespace WindowsFormsApplication_AirSet
                         else
                         { bStatus_NFC_Write_In_Process++; read_retry_times = 3; }
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -223,7 +223,7 @@ namespace WindowsFormsApplication_AirSet
                              else
                              { bStatus_NFC_Write_In_Process++; read_retry_times = 3; }
                          }
-                         label_STATUS.Text = str_WriteInProgreess;
+                         label_STATUS.Text = str_WriteInProgress;
                      }
                     else
                     {
@@ -345,7 +345,7 @@ namespace WindowsFormsApplication_AirSet
                         frmHome.SetIoutRead(write_job);
                         bStatus_NFC_Write_In_Process++;
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -430,7 +430,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         bStatus_NFC_Write_In_Process++;
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -495,7 +495,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         bStatus_NFC_Write_In_Process++;
                     }
-                    label_STATUS.Text = str_WriteInProgreess;
+                    label_STATUS.Text = str_WriteInProgress;
                 }
                 else
                 {
@@ -538,7 +538,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process++;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -572,7 +572,7 @@ namespace WindowsFormsApplication_AirSet
                         // and written with WriteWord.
                         if ((write_data[0] != NFC_V1.g_aryAnswer[0]) || (write_data[1] != NFC_V1.g_aryAnswer[1]) || (write_data[2] != NFC_V1.g_aryAnswer[2]) || (write_data[3] != NFC_V1.g_aryAnswer[3])) { NFC_V1.WriteWord(0x61, write_data); write_operation = true;}
                         else { bStatus_NFC_Write_In_Process++; }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                 }
                 else { bStatus_NFC_Write_In_Process++; }
@@ -598,7 +598,7 @@ namespace WindowsFormsApplication_AirSet
                         write_data[3] = write_data[2];
                         if ((write_data[0] != NFC_V1.g_aryAnswer[0]) || (write_data[1] != NFC_V1.g_aryAnswer[1]) || (write_data[2] != NFC_V1.g_aryAnswer[2]) || (write_data[3] != NFC_V1.g_aryAnswer[3])) { NFC_V1.WriteWord(0x62, write_data); write_operation = true; }
                         else { bStatus_NFC_Write_In_Process++; }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                 }
                 else { bStatus_NFC_Write_In_Process++; }
@@ -628,7 +628,7 @@ namespace WindowsFormsApplication_AirSet
                         write_data[3] += write_data[2];
                         if ((write_data[0] != NFC_V1.g_aryAnswer[0]) || (write_data[1] != NFC_V1.g_aryAnswer[1]) || (write_data[2] != NFC_V1.g_aryAnswer[2]) || (write_data[3] != NFC_V1.g_aryAnswer[3])) { NFC_V1.WriteWord(0x63, write_data); write_operation = true; }
                         else { bStatus_NFC_Write_In_Process++; }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                 }
                 else { bStatus_NFC_Write_In_Process++; }
@@ -679,7 +679,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process++;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -767,7 +767,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process++;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -835,7 +835,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process++;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -888,7 +888,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process++;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {
@@ -939,7 +939,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             bStatus_NFC_Write_In_Process++;
                         }
-                        label_STATUS.Text = str_WriteInProgreess;
+                        label_STATUS.Text = str_WriteInProgress;
                     }
                     else
                     {

@@ -120,7 +120,7 @@ namespace WindowsFormsApplication_AirSet
                         frmHome.SetDrvModel(model_name); 
 
                         // Show UI for Hardware Revsion
-                        UI_change_by_ModuleNome(model_name, HW_Rev_Read);
+                        UI_change_by_ModelName(model_name, HW_Rev_Read);
 
                         label_STATUS.Text = str_Reading + "10%";
                     }

@@ -95,8 +95,8 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[1] = (byte)high;
 					this.tbuf[2] = (byte)(low >> 8);
 					this.tbuf[3] = (byte)low;
-					this.wr_block_str = 18;
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.wr_block_start = 18;
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 				}
 				label_STATUS.Text = str_Sync + " 10%";
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -194,7 +194,7 @@ namespace WindowsFormsApplication_AirSet
 				// Every 32-byte record ends with a checksum over bytes 0-30 in byte 31. It is sent
 				// as eight 4-byte blocks, so this one fills blocks 32-39.
 				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-				this.wr_block_str = 32;
+				this.wr_block_start = 32;
 				this.wr_block_end = 39;
 				this.bStatus_NFC_Write_In_Process += 1;
 				// Staging a record waits 10 ms. Each block write waits 100 ms.
@@ -204,9 +204,9 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 5)
 			{
-				// The write loop ends once str passes end. Stages that set end to 0 make this true
+				// The write loop ends once start passes end. Stages that set end to 0 make this true
 				// on the first tick, so nothing is written.
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 50%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -214,14 +214,14 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					// After each block, the buffer shifts left by 4 so the next block's bytes sit
 					// at 0-3. Eight shifts use up exactly the 32 bytes.
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -232,14 +232,14 @@ namespace WindowsFormsApplication_AirSet
 			{
 				// 65535 in every point, and 0xFF in both delay bytes, is what gets written when
 				// lamp OTP is off.
-				ushort ntc_Ponit_1_Val = 65535;
-				ushort ntc_Ponit_2_Val = 65535;
-				ushort ntc_Ponit_3_Val = 65535;
-				ushort ntc_Ponit_4_Val = 65535;
-				ushort ntc_Ponit_5_Val = 65535;
-				ushort ntc_Ponit_6_Val = 65535;
-				ushort ntc_Ponit_7_Val = 65535;
-				ushort ntc_Ponit_8_Val = 65535;
+				ushort ntc_Point_1_Val = 65535;
+				ushort ntc_Point_2_Val = 65535;
+				ushort ntc_Point_3_Val = 65535;
+				ushort ntc_Point_4_Val = 65535;
+				ushort ntc_Point_5_Val = 65535;
+				ushort ntc_Point_6_Val = 65535;
+				ushort ntc_Point_7_Val = 65535;
+				ushort ntc_Point_8_Val = 65535;
 				byte paraOffset_Dim_Step_100 = byte.MaxValue;
 				byte otp_dly = byte.MaxValue;
 				bool lampOTPEna = frmHome.GetLampOTPEna();
@@ -248,15 +248,15 @@ namespace WindowsFormsApplication_AirSet
 					// Only points 3 and 4 come from the form, scaled ×10, so 85 becomes 850. The
 					// ushort product wraps above 6553. Points 1-2 copy point 3, points 5-6 copy
 					// point 7, and points 7-8 come from get_ntc_res_val.
-					frmOTP.GetConfig(ref ntc_Ponit_4_Val, ref ntc_Ponit_3_Val, ref otp_dly);
-					ntc_Ponit_4_Val *= 10;
-					ntc_Ponit_3_Val *= 10;
-					ntc_Ponit_2_Val = ntc_Ponit_3_Val;
-					ntc_Ponit_1_Val = ntc_Ponit_3_Val;
-					ntc_Ponit_8_Val = get_ntc_res_val(ntc_Ponit_4_Val);
-					ntc_Ponit_7_Val = get_ntc_res_val(ntc_Ponit_3_Val);
-					ntc_Ponit_6_Val = ntc_Ponit_7_Val;
-					ntc_Ponit_5_Val = ntc_Ponit_7_Val;
+					frmOTP.GetConfig(ref ntc_Point_4_Val, ref ntc_Point_3_Val, ref otp_dly);
+					ntc_Point_4_Val *= 10;
+					ntc_Point_3_Val *= 10;
+					ntc_Point_2_Val = ntc_Point_3_Val;
+					ntc_Point_1_Val = ntc_Point_3_Val;
+					ntc_Point_8_Val = get_ntc_res_val(ntc_Point_4_Val);
+					ntc_Point_7_Val = get_ntc_res_val(ntc_Point_3_Val);
+					ntc_Point_6_Val = ntc_Point_7_Val;
+					ntc_Point_5_Val = ntc_Point_7_Val;
 					paraOffset_Dim_Step_100 = otp_dly;
 				}
 				for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
@@ -264,22 +264,22 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[(int)i] = byte.MaxValue;
 				}
 				byte index = 0;
-				this.tbuf[index++] = (byte)(ntc_Ponit_1_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_1_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_2_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_2_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_3_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_3_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_4_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_4_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_5_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_5_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_6_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_6_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_7_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_7_Val;
-				this.tbuf[index++] = (byte)(ntc_Ponit_8_Val >> 8);
-				this.tbuf[index++] = (byte)ntc_Ponit_8_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_1_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_1_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_2_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_2_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_3_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_3_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_4_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_4_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_5_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_5_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_6_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_6_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_7_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_7_Val;
+				this.tbuf[index++] = (byte)(ntc_Point_8_Val >> 8);
+				this.tbuf[index++] = (byte)ntc_Point_8_Val;
 				this.tbuf[index++] = paraOffset_Dim_Step_100;
 				this.tbuf[index++] = otp_dly;
 				// Byte 18 is 224 only when OTP is enabled. Otherwise it stays 0xFF.
@@ -288,7 +288,7 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[index++] = 224;
 				}
 				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-				this.wr_block_str = 40;
+				this.wr_block_start = 40;
 				this.wr_block_end = 47;
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -297,7 +297,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 7)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 60%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -305,12 +305,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[30] = 224;
 				}
 				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-				this.wr_block_str = 48;
+				this.wr_block_start = 48;
 				this.wr_block_end = 55;
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -372,7 +372,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 9)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 80%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -380,12 +380,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[(int)(i * 4 + 3)] = (byte)CLO_DimTim[(int)(i + 7)];
 				}
 				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-				this.wr_block_str = 56;
+				this.wr_block_start = 56;
 				this.wr_block_end = 63;
 				this.bStatus_NFC_Write_In_Process += 1;
 				this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -417,7 +417,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 11)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 90%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -425,12 +425,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -447,9 +447,9 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[1] = 0;
 					this.tbuf[2] = byte.MaxValue;
 					this.tbuf[3] = byte.MaxValue;
-					this.wr_block_str = 97;
+					this.wr_block_start = 97;
 					this.wr_block_end = 97;
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				else
@@ -471,9 +471,9 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[1] = byte.MaxValue;
 					this.tbuf[2] = pwrOnTime;
 					this.tbuf[3] = pwrOnTime;
-					this.wr_block_str = 98;
+					this.wr_block_start = 98;
 					this.wr_block_end = 98;
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				else
@@ -511,9 +511,9 @@ namespace WindowsFormsApplication_AirSet
 				}
 				if (flag)
 				{
-					this.wr_block_str = 99;
+					this.wr_block_start = 99;
 					this.wr_block_end = 99;
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				else
@@ -581,12 +581,12 @@ namespace WindowsFormsApplication_AirSet
 					// 85 in byte 30 is the marker every D4i and DALI record carries.
 					this.tbuf[30] = 85;
 					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-					this.wr_block_str = 88;
+					this.wr_block_start = 88;
 					this.wr_block_end = 95;
 				}
 				else
 				{
-					this.wr_block_str = 88;
+					this.wr_block_start = 88;
 					this.wr_block_end = 0;
 				}
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -597,7 +597,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 16)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					// Several stages repeat the same percentage, so the progress text does not
 					// advance on every stage.
@@ -607,12 +607,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -674,12 +674,12 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[29] = bPS_Sta;
 					this.tbuf[30] = 85;
 					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-					this.wr_block_str = 104;
+					this.wr_block_start = 104;
 					this.wr_block_end = 111;
 				}
 				else
 				{
-					this.wr_block_str = 104;
+					this.wr_block_start = 104;
 					this.wr_block_end = 0;
 				}
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -690,7 +690,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 18)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 90%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -698,12 +698,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -754,12 +754,12 @@ namespace WindowsFormsApplication_AirSet
 					}
 					this.tbuf[30] = 85;
 					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-					this.wr_block_str = 112;
+					this.wr_block_start = 112;
 					this.wr_block_end = 119;
 				}
 				else
 				{
-					this.wr_block_str = 112;
+					this.wr_block_start = 112;
 					this.wr_block_end = 0;
 				}
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -770,7 +770,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 20)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 95%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -778,12 +778,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -831,12 +831,12 @@ namespace WindowsFormsApplication_AirSet
 					}
 					this.tbuf[30] = 85;
 					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-					this.wr_block_str = 120;
+					this.wr_block_start = 120;
 					this.wr_block_end = 127;
 				}
 				else
 				{
-					this.wr_block_str = 120;
+					this.wr_block_start = 120;
 					this.wr_block_end = 0;
 				}
 
@@ -847,7 +847,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 22)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 95%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -855,12 +855,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();
@@ -892,12 +892,12 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[28] = frmDAL.Get_EOF();
 					this.tbuf[30] = 85;
 					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
-					this.wr_block_str = 72;
+					this.wr_block_start = 72;
 					this.wr_block_end = 79;
 				}
 				else
 				{
-					this.wr_block_str = 72;
+					this.wr_block_start = 72;
 					this.wr_block_end = 0;
 				}
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -908,7 +908,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 24)
 			{
-				if (this.wr_block_str > this.wr_block_end)
+				if (this.wr_block_start > this.wr_block_end)
 				{
 					label_STATUS.Text = str_Sync + " 95%";
 					this.tmr_nfc_v2_offline_save.Interval = 10;
@@ -916,12 +916,12 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.NFC_V2.offline_write_singal_block(this.wr_block_str, this.tbuf);
+					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
 						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
 					}
-					this.wr_block_str += 1;
+					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
 				}
 				this.tmr_nfc_v2_offline_save.Start();

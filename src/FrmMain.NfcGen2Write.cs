@@ -87,7 +87,7 @@ namespace WindowsFormsApplication_AirSet
                     Byte HW_Rev_H = NFC_V2.ReadBuffer[0];
                     Byte HW_Rev_L = NFC_V2.ReadBuffer[1];
                     // Bytes 0 and 1 must both be neither 0x00 nor 0xFF before byte 2 is taken.
-                    // Otherwise HW_Rev_Read stays 0, and that is what UI_change_by_ModuleNome
+                    // Otherwise HW_Rev_Read stays 0, and that is what UI_change_by_ModelName
                     // receives in step 3.
                     if ((HW_Rev_H != 0xFF) && (HW_Rev_L != 0xFF) && (HW_Rev_H != 0) && (HW_Rev_L != 0))
                     {
@@ -125,7 +125,7 @@ namespace WindowsFormsApplication_AirSet
                         }
                         frmHome.SetDrvModel(ModeName);
 
-                        UI_change_by_ModuleNome(ModeName, HW_Rev_Read);
+                        UI_change_by_ModelName(ModeName, HW_Rev_Read);
 
                         bOK = true;
                     }

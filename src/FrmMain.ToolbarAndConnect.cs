@@ -46,7 +46,7 @@ namespace WindowsFormsApplication_AirSet
                 x.ShowDialog();
                 nfc_mode_selected = true;
                 nfc_v2_selected = true; 
-                nfc_v3_selected = false;
+                nfc_cpr30_selected = false;
                 // The port chosen in the Gen2 dialog is applied before the timer restarts, so the
                 // first Gen2 query uses it.
                 string tmp_comm = x.GetCOMM ();
@@ -57,21 +57,21 @@ namespace WindowsFormsApplication_AirSet
                 tBtn_nfc.Text = "NFC Gen1";
                 nfc_mode_selected = true;
                 nfc_v2_selected = false;
-                nfc_v3_selected = false;
+                nfc_cpr30_selected = false;
             }
             else if (DialogResult == DialogResult.Abort )
             {
                 tBtn_nfc.Text = "NFC CPR30";
                 nfc_mode_selected = true;
                 nfc_v2_selected = false;
-                nfc_v3_selected = true;
+                nfc_cpr30_selected = true;
             }
             else
             {
                 tBtn_nfc.Text = "Cable";
                 nfc_mode_selected = false;
                 nfc_v2_selected = false;
-                nfc_v3_selected = false ;
+                nfc_cpr30_selected = false ;
             }
 
 
@@ -130,7 +130,7 @@ namespace WindowsFormsApplication_AirSet
                 str_Connect = "Connecting NFC programmer, please wait ...";
                 str_Connect_cbl = "Connecting cable programmer, please wait ...";
                 str_Search = "Searching LED driver ......";
-                str_WriteInProgreess = "LED driver is found, please wait, do not move programmer";
+                str_WriteInProgress = "LED driver is found, please wait, do not move programmer";
                 str_Wait = "NFC programmer is ready for operation now";
                 str_Err1 = "Internal RAM error，software is closing ...";
                 str_Err2 = "Driver data file is lost";
@@ -178,7 +178,7 @@ namespace WindowsFormsApplication_AirSet
                 str_Connect = "正在连接NFC编程器, 请等待 ...";
                 str_Connect_cbl = "正在连接有线编程器, 请等待 ...";
                 str_Search = "正在搜索LED驱动电源 ...";
-                str_WriteInProgreess = "LED驱动电源已找到, 请勿移动NFC编程器";
+                str_WriteInProgress = "LED驱动电源已找到, 请勿移动NFC编程器";
                 str_Wait = "NFC编程器已准备就绪";
                 str_Err1 = "发生内部错误，软件即将关闭，请重启软件";
                 str_Err2 = "驱动电源型号数据库文件丢失";
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication_AirSet
         /// </summary>
         /// <param name="str">驱动电源型号</param>
         /// <param name="hw_ver">驱动电源硬件版本号</param>
-        private void UI_change_by_ModuleNome(string str, byte hw_ver)
+        private void UI_change_by_ModelName(string str, byte hw_ver)
         {
             bool b_sta_mode0_6 = true, b_sta_mode0_10 = true, b_sta_pwm = true, b_sta_timer = true, b_sta_dim_off = true, b_sta_tmr_btn = true, b_sta_dali =true;
             bool b_sta_mode0_6_41A = false, b_sta_dim_d4i = false, b_sta_dmx=false;
@@ -429,7 +429,7 @@ namespace WindowsFormsApplication_AirSet
                         tmr_Connect.Start();
                         return;
                     }
-                    else  if (nfc_v3_selected == true)
+                    else  if (nfc_cpr30_selected == true)
                     {
                         // CPR30
                         if (NFC_CPR30.USBHandlecheck() == true)

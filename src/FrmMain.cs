@@ -52,7 +52,7 @@ namespace WindowsFormsApplication_AirSet
         string str_Err3 = "Error, No programmer detected";
         string str_Err4 = "Error, No LED driver detected";
         string str_Err5 = "Error, communcation fails, please try to read/set LED driver again";
-        string str_WriteInProgreess = "LED driver is found, please wait, do not move programmer";
+        string str_WriteInProgress = "LED driver is found, please wait, do not move programmer";
         string str_Wait = "NFC programmer is ready for operation now";
         string str_IsetOutRange = "Set current value is out of range, please re-input";
         string str_Hours = "Hours";
@@ -83,7 +83,7 @@ namespace WindowsFormsApplication_AirSet
         /// runs only when v2 is false, and the V1 path runs only when both are false.
         /// </summary>
         bool nfc_v2_selected = true; //mode on current selection
-        bool nfc_v3_selected = true; //mode on current selection
+        bool nfc_cpr30_selected = true; //mode on current selection
 
         ushort TsSlewRate = 0;
         byte TmrLoop = 0;
@@ -110,7 +110,7 @@ namespace WindowsFormsApplication_AirSet
         Boolean nfc_v2_read_fail = false;
         byte clo_v2_halves_read = 0;    // CLO halves (states 7 and 8) loaded in this read round
         bool d4i_id_first_read = false; // first half of the D4i ID string loaded in this read round
-        byte wr_block_str  = 0;
+        byte wr_block_start  = 0;
         byte wr_block_end  = 0;
         byte HW_Rev_Read;
 
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication_AirSet
                         tmr_nfc_v2_read.Interval = 50;
                         tmr_nfc_v2_read.Start();
                     }
-                    else if (nfc_v3_selected)
+                    else if (nfc_cpr30_selected)
                     {
                         tmr_nfc_cpr30_read.Interval = 50;
                         tmr_nfc_cpr30_read.Start();
@@ -442,7 +442,7 @@ namespace WindowsFormsApplication_AirSet
                                 tmr_nfc_v2_write.Interval = 50;
                                 tmr_nfc_v2_write.Start();
                             }
-                            else if (nfc_v3_selected)
+                            else if (nfc_cpr30_selected)
                             {
                                 tmr_nfc_cpr30_write.Interval = 50;
                                 tmr_nfc_cpr30_write.Start();
