@@ -464,12 +464,12 @@ namespace WindowsFormsApplication_AirSet
                 ushort minTemper_NTC = 0xffff;
                 ushort maxTemperR_NTC = 0xffff;
                 ushort minTemperR_NTC = 0xffff;
-                byte tempsensor = 0xff;
-                byte OTPEn = 0xff;
+                byte OTP_Lv_Copy = 0xff;
+                byte OTP_Lv = 0xff;
                 var bLed_OTP_ENA = frmHome.GetLampOTPEna();
                 if (bLed_OTP_ENA)
                 {
-                    frmOTP.GetConfig(ref maxTemper_NTC, ref minTemper_OTP, ref OTPEn);
+                    frmOTP.GetConfig(ref maxTemper_NTC, ref minTemper_OTP, ref OTP_Lv);
                     // Stored in tenths, so 85 becomes 850. The ushort compound multiply wraps
                     // without an error for inputs above 6553.
                     maxTemper_NTC *= 10;
@@ -483,7 +483,7 @@ namespace WindowsFormsApplication_AirSet
                     maxTemperR_NTC = get_ntc_res_val(minTemper_OTP);
                     minTemper_NTC = maxTemperR_NTC;
                     minSafeTemper_NTC = maxTemperR_NTC;
-                    tempsensor = OTPEn;
+                    OTP_Lv_Copy = OTP_Lv;
                 }
 
                 if (NFC_CPR30.ReadBlock(40))
@@ -494,8 +494,8 @@ namespace WindowsFormsApplication_AirSet
                     }
 
                     byte index = 0;
-                    // Eight words sit at bytes 0–15, high byte first. The sensor byte is at 16,
-                    // OTPEn at 17, and 224 at 18 only when OTP is on. Bytes 19–30 stay 255.
+                    // Eight words sit at bytes 0–15, high byte first. The level copy is at 16,
+                    // OTP_Lv at 17, and 224 at 18 only when OTP is on. Bytes 19–30 stay 255.
                     tbuf[index++] = (byte) (maxTemper_OTP >> 8);
                     tbuf[index++] = (byte) (maxTemper_OTP);
                     tbuf[index++] = (byte) (minSafeTemper_OTP >> 8);
@@ -512,8 +512,8 @@ namespace WindowsFormsApplication_AirSet
                     tbuf[index++] = (byte) (maxTemperR_NTC);
                     tbuf[index++] = (byte) (minTemperR_NTC >> 8);
                     tbuf[index++] = (byte) (minTemperR_NTC);
-                    tbuf[index++] = tempsensor;
-                    tbuf[index++] = OTPEn;
+                    tbuf[index++] = OTP_Lv_Copy;
+                    tbuf[index++] = OTP_Lv;
                     if (bLed_OTP_ENA)
                     {
                         tbuf[index++] = 224;

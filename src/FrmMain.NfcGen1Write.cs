@@ -359,32 +359,32 @@ namespace WindowsFormsApplication_AirSet
             {
                 // With protection disabled, every value stays 0xFF, the same fill as an unset
                 // block.
-                ushort Ragtime_P1 = 0xffff;
-                ushort Ragtime_P2 = 0xffff;
-                ushort Ragtime_P3 = 0xffff;
-                ushort Ragtime_P4 = 0xffff;
-                ushort Ragdemp_T1 = 0xffff;
-                ushort Ragdemp_T2 = 0xffff;
-                ushort Ragdemp_T3 = 0xffff;
-                ushort Ragdemp_T4 = 0xffff;
-                byte Ragdemp_Disable = 0xff;
-                byte Ragdemp_Disable_CTRL = 0xff;
-                bool Ragtime_Enable = frmHome.GetLampOTPEna();
-                if (true == Ragtime_Enable)
+                ushort OTP_Temp_P1 = 0xffff;
+                ushort OTP_Temp_P2 = 0xffff;
+                ushort OTP_Temp_P3 = 0xffff;
+                ushort OTP_Temp_P4 = 0xffff;
+                ushort OTP_Ntc_T1 = 0xffff;
+                ushort OTP_Ntc_T2 = 0xffff;
+                ushort OTP_Ntc_T3 = 0xffff;
+                ushort OTP_Ntc_T4 = 0xffff;
+                byte OTP_Lv_Copy = 0xff;
+                byte OTP_Lv = 0xff;
+                bool OTP_Enable = frmHome.GetLampOTPEna();
+                if (true == OTP_Enable)
                 {
-                    frmOTP.GetConfig(ref Ragtime_P4, ref Ragtime_P3, ref Ragdemp_Disable_CTRL);
+                    frmOTP.GetConfig(ref OTP_Temp_P4, ref OTP_Temp_P3, ref OTP_Lv);
                     // Both limits are scaled by ten in unchecked ushort arithmetic, so inputs
                     // above 6553 wrap. P1 and P2 copy P3, and T1 and T2 copy T3.
-                    Ragtime_P4 *= 10;
-                    Ragtime_P3 *= 10;
-                    Ragtime_P2 = Ragtime_P3;
-                    Ragtime_P1 = Ragtime_P3;
+                    OTP_Temp_P4 *= 10;
+                    OTP_Temp_P3 *= 10;
+                    OTP_Temp_P2 = OTP_Temp_P3;
+                    OTP_Temp_P1 = OTP_Temp_P3;
                     // The T values come from get_ntc_res_val applied to the already scaled limits.
-                    Ragdemp_T4 = get_ntc_res_val(Ragtime_P4);
-                    Ragdemp_T3 = get_ntc_res_val(Ragtime_P3);
-                    Ragdemp_T2 = Ragdemp_T3;
-                    Ragdemp_T1 = Ragdemp_T3;
-                    Ragdemp_Disable = Ragdemp_Disable_CTRL;
+                    OTP_Ntc_T4 = get_ntc_res_val(OTP_Temp_P4);
+                    OTP_Ntc_T3 = get_ntc_res_val(OTP_Temp_P3);
+                    OTP_Ntc_T2 = OTP_Ntc_T3;
+                    OTP_Ntc_T1 = OTP_Ntc_T3;
+                    OTP_Lv_Copy = OTP_Lv;
                 }
                 if (true == NFC_V1.ReadBlock(0x28))
                 {
@@ -392,27 +392,27 @@ namespace WindowsFormsApplication_AirSet
                     bool write_need = false;
                     for (byte i = 0; i < tbuf.Length; i++) { tbuf[i] = 0xff; }
                     // Layout: P1–P4 in bytes 0–7 and T1–T4 in bytes 8–15, high byte first, then
-                    // the disable bytes at 16 and 17.
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P1 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P1);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P2 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P2);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P3 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P3);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P4 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragtime_P4);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T1 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T1);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T2 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T2);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T3 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T3);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T4 >> 8);
-                    tbuf[tbuf_l++] = (byte)(Ragdemp_T4);
-                    tbuf[tbuf_l++] = Ragdemp_Disable;
-                    tbuf[tbuf_l++] = Ragdemp_Disable_CTRL;
+                    // the dim level in bytes 16 and 17.
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P1 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P1);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P2 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P2);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P3 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P3);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P4 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Temp_P4);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T1 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T1);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T2 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T2);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T3 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T3);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T4 >> 8);
+                    tbuf[tbuf_l++] = (byte)(OTP_Ntc_T4);
+                    tbuf[tbuf_l++] = OTP_Lv_Copy;
+                    tbuf[tbuf_l++] = OTP_Lv;
                     // Byte 18 is 0xE0 only when protection is enabled, and 0xFF otherwise.
-                    if (true == Ragtime_Enable)
+                    if (true == OTP_Enable)
                     { tbuf[tbuf_l++] = 0xE0; }
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     write_need = false;

@@ -230,7 +230,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 6)
 			{
-				// 65535 in every point, and 0xFF in both delay bytes, is what gets written when
+				// 65535 in every point, and 0xFF in both level bytes, is what gets written when
 				// lamp OTP is off.
 				ushort ntc_Point_1_Val = 65535;
 				ushort ntc_Point_2_Val = 65535;
@@ -241,14 +241,14 @@ namespace WindowsFormsApplication_AirSet
 				ushort ntc_Point_7_Val = 65535;
 				ushort ntc_Point_8_Val = 65535;
 				byte paraOffset_Dim_Step_100 = byte.MaxValue;
-				byte otp_dly = byte.MaxValue;
+				byte OTP_Lv = byte.MaxValue;
 				bool lampOTPEna = frmHome.GetLampOTPEna();
 				if (lampOTPEna)
 				{
 					// Only points 3 and 4 come from the form, scaled ×10, so 85 becomes 850. The
 					// ushort product wraps above 6553. Points 1-2 copy point 3, points 5-6 copy
 					// point 7, and points 7-8 come from get_ntc_res_val.
-					frmOTP.GetConfig(ref ntc_Point_4_Val, ref ntc_Point_3_Val, ref otp_dly);
+					frmOTP.GetConfig(ref ntc_Point_4_Val, ref ntc_Point_3_Val, ref OTP_Lv);
 					ntc_Point_4_Val *= 10;
 					ntc_Point_3_Val *= 10;
 					ntc_Point_2_Val = ntc_Point_3_Val;
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication_AirSet
 					ntc_Point_7_Val = get_ntc_res_val(ntc_Point_3_Val);
 					ntc_Point_6_Val = ntc_Point_7_Val;
 					ntc_Point_5_Val = ntc_Point_7_Val;
-					paraOffset_Dim_Step_100 = otp_dly;
+					paraOffset_Dim_Step_100 = OTP_Lv;
 				}
 				for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 				{
@@ -281,7 +281,7 @@ namespace WindowsFormsApplication_AirSet
 				this.tbuf[index++] = (byte)(ntc_Point_8_Val >> 8);
 				this.tbuf[index++] = (byte)ntc_Point_8_Val;
 				this.tbuf[index++] = paraOffset_Dim_Step_100;
-				this.tbuf[index++] = otp_dly;
+				this.tbuf[index++] = OTP_Lv;
 				// Byte 18 is 224 only when OTP is enabled. Otherwise it stays 0xFF.
 				if (lampOTPEna)
 				{

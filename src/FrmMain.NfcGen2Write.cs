@@ -494,37 +494,37 @@ namespace WindowsFormsApplication_AirSet
             else if (9 == bStatus_NFC_Write_In_Process)
             {
                 // With protection off, every field of this region stays 0xFF.
-                ushort R_2700K_R = 0xFFFF;
-                ushort R_3000K_R = 0xFFFF;
-                ushort R_3500K_R = 0xFFFF;
-                ushort T_2700K_R = 0xFFFF;
-                ushort Res_2700K_Val = 0xFFFF;
-                ushort Res_3000K_Val = 0xFFFF;
-                ushort Res_3500K_Val = 0xFFFF;
-                ushort Res_T_Val = 0xFFFF;
-                Byte T_2700K_Val = 0xFF;
-                Byte T_3000K_Val = 0xFF;
+                ushort OTP_Temp_P1 = 0xFFFF;
+                ushort OTP_Temp_P2 = 0xFFFF;
+                ushort OTP_Temp_P3 = 0xFFFF;
+                ushort OTP_Temp_P4 = 0xFFFF;
+                ushort OTP_Ntc_T1 = 0xFFFF;
+                ushort OTP_Ntc_T2 = 0xFFFF;
+                ushort OTP_Ntc_T3 = 0xFFFF;
+                ushort OTP_Ntc_T4 = 0xFFFF;
+                Byte OTP_Lv_Copy = 0xFF;
+                Byte OTP_Lv = 0xFF;
                 bool Ena = frmHome.GetLampOTPEna();
                 if (Ena)
                 {
-                    frmOTP.GetConfig(ref T_2700K_R, ref R_3500K_R, ref T_3000K_Val);
+                    frmOTP.GetConfig(ref OTP_Temp_P4, ref OTP_Temp_P3, ref OTP_Lv);
 
                     // Both values are scaled by 10 inside a ushort, so 85 gives 850. A value above
                     // 6553 wraps.
-                    T_2700K_R *= 10;
-                    R_3500K_R *= 10;
+                    OTP_Temp_P4 *= 10;
+                    OTP_Temp_P3 *= 10;
 
-                    // All three R slots carry the same setting, as do all three resistance slots.
-                    // Both T value bytes carry T_3000K_Val.
-                    R_3000K_R = R_3500K_R;
-                    R_2700K_R = R_3500K_R;
+                    // P1 to P3 carry the same setting, as do the resistances T1 to T3.
+                    // Both level bytes carry OTP_Lv.
+                    OTP_Temp_P2 = OTP_Temp_P3;
+                    OTP_Temp_P1 = OTP_Temp_P3;
 
-                    Res_T_Val = get_ntc_res_val(T_2700K_R);
-                    Res_3500K_Val = get_ntc_res_val(R_3500K_R);
-                    Res_3000K_Val = Res_3500K_Val;
-                    Res_2700K_Val = Res_3500K_Val;
+                    OTP_Ntc_T4 = get_ntc_res_val(OTP_Temp_P4);
+                    OTP_Ntc_T3 = get_ntc_res_val(OTP_Temp_P3);
+                    OTP_Ntc_T2 = OTP_Ntc_T3;
+                    OTP_Ntc_T1 = OTP_Ntc_T3;
 
-                    T_2700K_Val = T_3000K_Val;
+                    OTP_Lv_Copy = OTP_Lv;
                 }
 
                 bool bOK = false;
@@ -539,32 +539,32 @@ namespace WindowsFormsApplication_AirSet
 
                     i = 0;
 
-                    tbuf[i++] = (Byte)(R_2700K_R >> 8);
-                    tbuf[i++] = (Byte)(R_2700K_R);
+                    tbuf[i++] = (Byte)(OTP_Temp_P1 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Temp_P1);
 
-                    tbuf[i++] = (Byte)(R_3000K_R >> 8);
-                    tbuf[i++] = (Byte)(R_3000K_R);
+                    tbuf[i++] = (Byte)(OTP_Temp_P2 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Temp_P2);
 
-                    tbuf[i++] = (Byte)(R_3500K_R >> 8);
-                    tbuf[i++] = (Byte)(R_3500K_R);
+                    tbuf[i++] = (Byte)(OTP_Temp_P3 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Temp_P3);
 
-                    tbuf[i++] = (Byte)(T_2700K_R >> 8);
-                    tbuf[i++] = (Byte)(T_2700K_R);
+                    tbuf[i++] = (Byte)(OTP_Temp_P4 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Temp_P4);
 
-                    tbuf[i++] = (Byte)(Res_2700K_Val >> 8);
-                    tbuf[i++] = (Byte)(Res_2700K_Val);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T1 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T1);
 
-                    tbuf[i++] = (Byte)(Res_3000K_Val >> 8);
-                    tbuf[i++] = (Byte)(Res_3000K_Val);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T2 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T2);
 
-                    tbuf[i++] = (Byte)(Res_3500K_Val >> 8);
-                    tbuf[i++] = (Byte)(Res_3500K_Val);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T3 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T3);
 
-                    tbuf[i++] = (Byte)(Res_T_Val >> 8);
-                    tbuf[i++] = (Byte)(Res_T_Val);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T4 >> 8);
+                    tbuf[i++] = (Byte)(OTP_Ntc_T4);
 
-                    tbuf[i++] = (Byte)(T_2700K_Val);
-                    tbuf[i++] = (Byte)(T_3000K_Val);
+                    tbuf[i++] = (Byte)(OTP_Lv_Copy);
+                    tbuf[i++] = (Byte)(OTP_Lv);
 
                     // Byte 18 follows the 8 words and 2 bytes above. It is 0xE0 only when
                     // protection is enabled and stays 0xFF otherwise.
