@@ -65,16 +65,16 @@ namespace WindowsFormsApplication_AirSet
                     {
                         if (rdata[2] != 0x15)
                         {
-                            // The two ranges arrive low byte first, f_range in bytes 7-8 and
-                            // cf_range in 9-10. For example 0x2C then 0x01 gives 300. Note they
-                            // are passed to SetIoutRang in the order cf, f.
-                            ushort f_range = rdata[8];
-                            f_range <<= 8;
-                            f_range += rdata[7];
-                            ushort cf_range = rdata[10];
-                            cf_range <<= 8;
-                            cf_range += rdata[9];
-                            frmHome.SetIoutRang(cf_range, f_range);
+                            // The two limits arrive low byte first, Iout_L in bytes 7-8 and
+                            // Iout_H in 9-10. For example 0x2C then 0x01 gives 300. SetIoutRang
+                            // takes the maximum first.
+                            ushort Iout_L = rdata[8];
+                            Iout_L <<= 8;
+                            Iout_L += rdata[7];
+                            ushort Iout_H = rdata[10];
+                            Iout_H <<= 8;
+                            Iout_H += rdata[9];
+                            frmHome.SetIoutRang(Iout_H, Iout_L);
                         }
                         else
                         {

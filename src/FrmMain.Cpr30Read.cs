@@ -126,9 +126,9 @@ namespace WindowsFormsApplication_AirSet
                         ushort Tmp;
                         double Tmp2;
 
-                        ushort Set_Out_Range = NFC_CPR30.ReadWordFromBuf(0x00);
-                        ushort SeT_In_Range = NFC_CPR30.ReadWordFromBuf(0x02);
-                        frmHome.SetIoutRang(Set_Out_Range, SeT_In_Range);
+                        ushort I_max = NFC_CPR30.ReadWordFromBuf(0x00);
+                        ushort I_min = NFC_CPR30.ReadWordFromBuf(0x02);
+                        frmHome.SetIoutRang(I_max, I_min);
 
                         // Offset 0x08 is held in Tmp and shown as DimOff_H after 0x0a is shown as
                         // DimOff_L. Both are divided by 100, so raw 1250 gives 12.5.

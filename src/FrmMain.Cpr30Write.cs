@@ -303,7 +303,7 @@ namespace WindowsFormsApplication_AirSet
 
             if (6 == bStatus_NFC_Write_In_Process)
             {
-                var iMax = frmHome.GetIoutSet();
+                var Iset_Raw = frmHome.GetIoutSet();
                 var shortaddr = frmDMX.Get_ShortAddr();
                 var midNight = frmTmr.GetMidNight();
                 var dimmode = frmHome.GetDimModeNFC();
@@ -353,8 +353,8 @@ namespace WindowsFormsApplication_AirSet
                     // nothing follows.
                     if (tBtn_DMX.Visible)
                     {
-                        tbuf[index++] = (byte) (iMax >> 8);
-                        tbuf[index++] = (byte) iMax;
+                        tbuf[index++] = (byte) (Iset_Raw >> 8);
+                        tbuf[index++] = (byte) Iset_Raw;
                         tbuf[index++] = dimmode;
                         tbuf[index++] = 255;
                         tbuf[index++] = (byte) (shortaddr >> 8);
@@ -366,8 +366,8 @@ namespace WindowsFormsApplication_AirSet
                         // level is at 24–25 and the slew rate at 26–27; mode 15 adds the midnight
                         // byte at 28. Bytes 29–30 stay 255. When the mode is not 11, these arrays
                         // are not refreshed here and carry their current contents.
-                        tbuf[index++] = (byte) (iMax >> 8);
-                        tbuf[index++] = (byte) iMax;
+                        tbuf[index++] = (byte) (Iset_Raw >> 8);
+                        tbuf[index++] = (byte) Iset_Raw;
                         tbuf[index++] = dimmode;
                         tbuf[index++] = 255;
                         tbuf[index++] = (byte) (TsDimLev[0] >> 8);
@@ -437,7 +437,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         // The current shown as read back is updated only after the tag holds
                         // exactly what was sent.
-                        frmHome.SetIoutRead(iMax);
+                        frmHome.SetIoutRead(Iset_Raw);
                         bStatus_NFC_Write_In_Process = (byte) (bStatus_NFC_Write_In_Process + 1);
                     }
                     label_STATUS.Text = str_WriteInProgress;

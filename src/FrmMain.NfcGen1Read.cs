@@ -137,10 +137,10 @@ namespace WindowsFormsApplication_AirSet
                             {
                                 // Unlike blocks 0 and 32, a checksum mismatch on this block leaves
                                 // bCommunicationError unset and only skips the display.
-                                ushort u16_Temp16 = NFC_V1.ReadWordFromBuffer(0);
-                                ushort u16_Temp26 = NFC_V1.ReadWordFromBuffer(2);
+                                ushort u16_IoutMax = NFC_V1.ReadWordFromBuffer(0);
+                                ushort u16_IoutMin = NFC_V1.ReadWordFromBuffer(2);
 
-                                frmHome.SetIoutRang(u16_Temp16, u16_Temp26);
+                                frmHome.SetIoutRang(u16_IoutMax, u16_IoutMin);
 
                                 ushort u16_DimOffHigh = NFC_V1.ReadWordFromBuffer(8);
                                 // Both values are stored in hundredths, so 1050 shows as 10.5.

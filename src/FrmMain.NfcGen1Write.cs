@@ -240,7 +240,7 @@ namespace WindowsFormsApplication_AirSet
             }
            else if (6 == bStatus_NFC_Write_In_Process)
             {
-                ushort write_job = frmHome.GetIoutSet();
+                ushort write_Iout = frmHome.GetIoutSet();
                 ushort write_Short_address = frmDMX.Get_ShortAddr();
                 byte write_midnight = frmTmr.GetMidNight();
                 byte write_Dim_mode = frmHome.GetDimModeNFC();
@@ -280,8 +280,8 @@ namespace WindowsFormsApplication_AirSet
                     // instead of a schedule.
                     if (tBtn_DMX.Visible)
                     {
-                        tbuf[tbuf_l++] = (byte)(write_job >> 8);
-                        tbuf[tbuf_l++] = (byte)(write_job);
+                        tbuf[tbuf_l++] = (byte)(write_Iout >> 8);
+                        tbuf[tbuf_l++] = (byte)(write_Iout);
                         tbuf[tbuf_l++] = write_Dim_mode;
                         tbuf[tbuf_l++] = 0xff;
                         tbuf[tbuf_l++] = (byte)(write_Short_address >> 8);
@@ -289,8 +289,8 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        tbuf[tbuf_l++] = (byte)(write_job >> 8);
-                        tbuf[tbuf_l++] = (byte)(write_job);
+                        tbuf[tbuf_l++] = (byte)(write_Iout >> 8);
+                        tbuf[tbuf_l++] = (byte)(write_Iout);
                         tbuf[tbuf_l++] = write_Dim_mode;
                         tbuf[tbuf_l++] = 0xff;
                         // Schedule layout: level/time pairs for points 0–4 in bytes 4–23, level 5
@@ -342,7 +342,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         // This is reached only when the tag already holds the wanted block, so the
                         // form shows the current confirmed on the tag.
-                        frmHome.SetIoutRead(write_job);
+                        frmHome.SetIoutRead(write_Iout);
                         bStatus_NFC_Write_In_Process++;
                     }
                     label_STATUS.Text = str_WriteInProgress;

@@ -106,7 +106,7 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 4)
 			{
-				ushort softDim = frmHome.GetIoutSet();
+				ushort Iset_Raw = frmHome.GetIoutSet();
 				ushort dMXAddress = frmDMX.Get_ShortAddr();
 				byte midnight = frmTmr.GetMidNight();
 				byte dimMode = frmHome.GetDimModeNFC();
@@ -147,8 +147,8 @@ namespace WindowsFormsApplication_AirSet
 				// schedule is then left out.
 				if (this.tBtn_DMX.Visible)
 				{
-					this.tbuf[index++] = (byte)(softDim >> 8);
-					this.tbuf[index++] = (byte)softDim;
+					this.tbuf[index++] = (byte)(Iset_Raw >> 8);
+					this.tbuf[index++] = (byte)Iset_Raw;
 					this.tbuf[index++] = dimMode;
 					this.tbuf[index++] = byte.MaxValue;
 					this.tbuf[index++] = (byte)(dMXAddress >> 8);
@@ -156,8 +156,8 @@ namespace WindowsFormsApplication_AirSet
 				}
 				else
 				{
-					this.tbuf[index++] = (byte)(softDim >> 8);
-					this.tbuf[index++] = (byte)softDim;
+					this.tbuf[index++] = (byte)(Iset_Raw >> 8);
+					this.tbuf[index++] = (byte)Iset_Raw;
 					this.tbuf[index++] = dimMode;
 					this.tbuf[index++] = byte.MaxValue;
 					// Level/time pairs alternate big-endian: six levels, five times, then the slew

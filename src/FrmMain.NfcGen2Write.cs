@@ -207,19 +207,19 @@ namespace WindowsFormsApplication_AirSet
                     if (0 == CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0x0000, 32))
                     {
 
-                        ushort min_iout;
-                        ushort max_iout;
+                        ushort iout_max;
+                        ushort iout_min;
 
                         // Big-endian: bytes 0x01 and 0xF4 give 500.
-                        min_iout = (ushort)(NFC_V2.ReadBuffer[0x00]);
-                        min_iout <<= 8;
-                        min_iout += (ushort)(NFC_V2.ReadBuffer[0x01]);
+                        iout_max = (ushort)(NFC_V2.ReadBuffer[0x00]);
+                        iout_max <<= 8;
+                        iout_max += (ushort)(NFC_V2.ReadBuffer[0x01]);
 
-                        max_iout = (ushort)(NFC_V2.ReadBuffer[0x02]);
-                        max_iout <<= 8;
-                        max_iout += (ushort)(NFC_V2.ReadBuffer[0x03]);
+                        iout_min = (ushort)(NFC_V2.ReadBuffer[0x02]);
+                        iout_min <<= 8;
+                        iout_min += (ushort)(NFC_V2.ReadBuffer[0x03]);
 
-                        frmHome.SetIoutRang(min_iout, max_iout);
+                        frmHome.SetIoutRang(iout_max, iout_min);
 
                         // The region is written only while the dim-off controls are shown;
                         // otherwise the step passes once the range is read.
