@@ -31,14 +31,13 @@ namespace WindowsFormsApplication_AirSet
                 // fetched while loading.
                 xmlDoc.XmlResolver = null;
 
-                // b_err means the load succeeded: it becomes true only after Load returns without
-                // throwing.
-                bool b_err = false;
+                // b_load_ok becomes true only after Load returns without throwing.
+                bool b_load_ok = false;
 
                 try
                 {
                     xmlDoc.Load(openFileDialog.FileName);
-                    b_err = true;
+                    b_load_ok = true;
                 }
                 catch
                 {
@@ -46,7 +45,7 @@ namespace WindowsFormsApplication_AirSet
                     // malformed XML. Only the status label changes and no setting from the file is
                     // applied.
                     label_STATUS.Text = str_Err2;
-                    b_err = false;
+                    b_load_ok = false;
                 }
 
                 finally
@@ -54,7 +53,7 @@ namespace WindowsFormsApplication_AirSet
                     // This runs inside finally, outside the try/catch above. An exception from any
                     // unguarded step below goes to the caller, while the guarded steps swallow
                     // their own errors.
-                    if (true == b_err)
+                    if (true == b_load_ok)
                     {
 
                         XmlNode myXmlNode;

@@ -26,8 +26,8 @@ namespace WindowsFormsApplication_AirSet
                 xmlDoc.AppendChild(root);
 
                 // This first cfg is always present and holds the ten system-setting elements.
-                XmlElement elem_01st = xmlDoc.CreateElement("cfg");
-                root.AppendChild(elem_01st);
+                XmlElement elem_cfg = xmlDoc.CreateElement("cfg");
+                root.AppendChild(elem_cfg);
 
                 #region [-System Settings-]
                 XmlElement elem_Drv = xmlDoc.CreateElement("model");
@@ -126,16 +126,16 @@ namespace WindowsFormsApplication_AirSet
 
                 // The file order of these children follows this append order, not the order they
                 // were filled. Here otpMod comes before cloMod.
-                elem_01st.AppendChild(elem_Drv);
-                elem_01st.AppendChild(elem_Ios);
-                elem_01st.AppendChild(elem_Off_L);
-                elem_01st.AppendChild(elem_Off_H);
-                elem_01st.AppendChild(elem_DimM);
-                elem_01st.AppendChild(elem_OTP);
-                elem_01st.AppendChild(elem_CLO);
-                elem_01st.AppendChild(elem_DAL);
-                elem_01st.AppendChild(elem_DAL_TMR);
-                elem_01st.AppendChild(elem_D4i);
+                elem_cfg.AppendChild(elem_Drv);
+                elem_cfg.AppendChild(elem_Ios);
+                elem_cfg.AppendChild(elem_Off_L);
+                elem_cfg.AppendChild(elem_Off_H);
+                elem_cfg.AppendChild(elem_DimM);
+                elem_cfg.AppendChild(elem_OTP);
+                elem_cfg.AppendChild(elem_CLO);
+                elem_cfg.AppendChild(elem_DAL);
+                elem_cfg.AppendChild(elem_DAL_TMR);
+                elem_cfg.AppendChild(elem_D4i);
                 #endregion
 
                 #region [-Muti-TimeDimming-Settings-]
@@ -145,41 +145,41 @@ namespace WindowsFormsApplication_AirSet
                 // and this whole section is skipped.
                 if (elem_DimM.InnerText == "11" || elem_DimM.InnerText == "14" || elem_DimM.InnerText == "15")
                 {
-                    XmlElement elem_tmrdim_01 = xmlDoc.CreateElement("tmrDimNum");
-                    XmlElement elem_tmrdim_02 = xmlDoc.CreateElement("tmrDimNum");
-                    XmlElement elem_tmrdim_03 = xmlDoc.CreateElement("tmrDimNum");
-                    XmlElement elem_tmrdim_04 = xmlDoc.CreateElement("tmrDimNum");
-                    XmlElement elem_tmrdim_05 = xmlDoc.CreateElement("tmrDimNum");
-                    XmlElement elem_tmrdim_06 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_cn_01 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_cn_02 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_cn_03 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_cn_04 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_cn_05 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_cn_06 = xmlDoc.CreateElement("tmrDimNum");
 
-                    XmlElement elem_tmrdim_07 = xmlDoc.CreateElement("tmrDimHrs");
-                    XmlElement elem_tmrdim_08 = xmlDoc.CreateElement("tmrDimHrs");
-                    XmlElement elem_tmrdim_09 = xmlDoc.CreateElement("tmrDimHrs");
-                    XmlElement elem_tmrdim_10 = xmlDoc.CreateElement("tmrDimHrs");
-                    XmlElement elem_tmrdim_11 = xmlDoc.CreateElement("tmrDimHrs");
-                    XmlElement elem_tmrdim_12 = xmlDoc.CreateElement("tmrDimHrs");
+                    XmlElement elem_tmrdim_ct_01 = xmlDoc.CreateElement("tmrDimHrs");
+                    XmlElement elem_tmrdim_ct_02 = xmlDoc.CreateElement("tmrDimHrs");
+                    XmlElement elem_tmrdim_ct_03 = xmlDoc.CreateElement("tmrDimHrs");
+                    XmlElement elem_tmrdim_ct_04 = xmlDoc.CreateElement("tmrDimHrs");
+                    XmlElement elem_tmrdim_ct_05 = xmlDoc.CreateElement("tmrDimHrs");
+                    XmlElement elem_tmrdim_ct_06 = xmlDoc.CreateElement("tmrDimHrs");
 
-                    XmlElement elem_tmrdim_13 = xmlDoc.CreateElement("tmrDimLev");
-                    XmlElement elem_tmrdim_14 = xmlDoc.CreateElement("tmrDimLev");
-                    XmlElement elem_tmrdim_15 = xmlDoc.CreateElement("tmrDimLev");
-                    XmlElement elem_tmrdim_16 = xmlDoc.CreateElement("tmrDimLev");
-                    XmlElement elem_tmrdim_17 = xmlDoc.CreateElement("tmrDimLev");
-                    XmlElement elem_tmrdim_18 = xmlDoc.CreateElement("tmrDimLev");
+                    XmlElement elem_tmrdim_cl_01 = xmlDoc.CreateElement("tmrDimLev");
+                    XmlElement elem_tmrdim_cl_02 = xmlDoc.CreateElement("tmrDimLev");
+                    XmlElement elem_tmrdim_cl_03 = xmlDoc.CreateElement("tmrDimLev");
+                    XmlElement elem_tmrdim_cl_04 = xmlDoc.CreateElement("tmrDimLev");
+                    XmlElement elem_tmrdim_cl_05 = xmlDoc.CreateElement("tmrDimLev");
+                    XmlElement elem_tmrdim_cl_06 = xmlDoc.CreateElement("tmrDimLev");
 
-                    XmlElement elem_tmrdim_19 = xmlDoc.CreateElement("tmrDimNum");
-                    XmlElement elem_tmrdim_20 = xmlDoc.CreateElement("tmrDimPwr");
-                    XmlElement elem_tmrdim_21 = xmlDoc.CreateElement("tmrDimMid");
+                    XmlElement elem_tmrdim_cn_07 = xmlDoc.CreateElement("tmrDimNum");
+                    XmlElement elem_tmrdim_pwr = xmlDoc.CreateElement("tmrDimPwr");
+                    XmlElement elem_tmrdim_mid = xmlDoc.CreateElement("tmrDimMid");
 
-                    elem_tmrdim_01.InnerText = "1";
-                    elem_tmrdim_02.InnerText = "2";
-                    elem_tmrdim_03.InnerText = "3";
-                    elem_tmrdim_04.InnerText = "4";
-                    elem_tmrdim_05.InnerText = "5";
-                    elem_tmrdim_06.InnerText = "6";
+                    elem_tmrdim_cn_01.InnerText = "1";
+                    elem_tmrdim_cn_02.InnerText = "2";
+                    elem_tmrdim_cn_03.InnerText = "3";
+                    elem_tmrdim_cn_04.InnerText = "4";
+                    elem_tmrdim_cn_05.InnerText = "5";
+                    elem_tmrdim_cn_06.InnerText = "6";
 
                     // The Num values 1 to 6 number the steps, and 7 marks the extra cfg with the
                     // power-on and midnight values.
-                    elem_tmrdim_19.InnerText = "7";
+                    elem_tmrdim_cn_07.InnerText = "7";
                     
                     foreach (Form frm in panel_home.Controls)
                     {
@@ -206,49 +206,49 @@ namespace WindowsFormsApplication_AirSet
                                                 // culture. A control with decimal places therefore
                                                 // writes the locale's separator, for example "1,5"
                                                 // rather than "1.5".
-                                                elem_tmrdim_13.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev2":
-                                                elem_tmrdim_14.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_02.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev3":
-                                                elem_tmrdim_15.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_03.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev4":
-                                                elem_tmrdim_16.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_04.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev5":
-                                                elem_tmrdim_17.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_05.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev6":
-                                                elem_tmrdim_18.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_06.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
 
                                             case "TmDim_Tim1":
-                                                elem_tmrdim_07.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim2":
-                                                elem_tmrdim_08.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_02.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim3":
-                                                elem_tmrdim_09.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_03.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim4":
-                                                elem_tmrdim_10.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_04.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim5":
-                                                elem_tmrdim_11.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_05.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "Fadetime":
-                                                elem_tmrdim_12.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_06.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;                                                
                                         }
                                     }
                                     // Mode 11 has no power-on time or midnight controls, so both
                                     // are written as 0. This keeps the same three elements in the
                                     // seventh cfg in every mode.
-                                    elem_tmrdim_20.InnerText = "0";
-                                    elem_tmrdim_21.InnerText = "0";
+                                    elem_tmrdim_pwr.InnerText = "0";
+                                    elem_tmrdim_mid.InnerText = "0";
                                 }
 
 
@@ -260,49 +260,49 @@ namespace WindowsFormsApplication_AirSet
                                         switch (tmDim_str)
                                         {
                                             case "TmDim_Lev1_Pcnt":
-                                                elem_tmrdim_13.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev2_Pcnt":
-                                                elem_tmrdim_14.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_02.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev3_Pcnt":
-                                                elem_tmrdim_15.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_03.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev4_Pcnt":
-                                                elem_tmrdim_16.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_04.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev5_Pcnt":
-                                                elem_tmrdim_17.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_05.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev6_Pcnt":
-                                                elem_tmrdim_18.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_06.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
 
                                             case "TmDim_Tim1_Pcnt":
-                                                elem_tmrdim_07.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim2_Pcnt":
-                                                elem_tmrdim_08.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_02.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim3_Pcnt":
-                                                elem_tmrdim_09.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_03.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim4_Pcnt":
-                                                elem_tmrdim_10.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_04.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim5_Pcnt":
-                                                elem_tmrdim_11.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_05.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "Fadetime_Pcnt":
-                                                elem_tmrdim_12.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_06.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "PwrOnTime_Pcnt":
-                                                elem_tmrdim_20.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_pwr.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                         }
                                     }
                                     // Mode 14 has no midnight setting, so it is written as 0.
-                                    elem_tmrdim_21.InnerText = "0";
+                                    elem_tmrdim_mid.InnerText = "0";
                                 }
 
                                 if (elem_DimM.InnerText == "15" && control.Name == "pl_Tmr_M")
@@ -313,49 +313,49 @@ namespace WindowsFormsApplication_AirSet
                                         switch (tmDim_str)
                                         {
                                             case "TmDim_Lev1_Mid":
-                                                elem_tmrdim_13.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev2_Mid":
-                                                elem_tmrdim_14.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_02.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev3_Mid":
-                                                elem_tmrdim_15.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_03.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev4_Mid":
-                                                elem_tmrdim_16.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_04.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev5_Mid":
-                                                elem_tmrdim_17.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_05.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Lev6_Mid":
-                                                elem_tmrdim_18.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_cl_06.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
 
                                             case "TmDim_Tim1_Mid":
-                                                elem_tmrdim_07.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim2_Mid":
-                                                elem_tmrdim_08.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_02.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim3_Mid":
-                                                elem_tmrdim_09.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_03.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim4_Mid":
-                                                elem_tmrdim_10.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_04.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "TmDim_Tim5_Mid":
-                                                elem_tmrdim_11.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_05.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "Fadetime_Mid":
-                                                elem_tmrdim_12.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_ct_06.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "PwrOnTime_Mid":
-                                                elem_tmrdim_20.InnerText = ((NumericUpDown)ctrl).Value.ToString();
+                                                elem_tmrdim_pwr.InnerText = ((NumericUpDown)ctrl).Value.ToString();
                                                 break;
                                             case "MidNight_Set":
                                                 // SelectedIndex is -1 when nothing is selected in
                                                 // MidNight_Set, and that -1 is written unchanged.
-                                                elem_tmrdim_21.InnerText = ((ComboBox)ctrl).SelectedIndex.ToString();
+                                                elem_tmrdim_mid.InnerText = ((ComboBox)ctrl).SelectedIndex.ToString();
                                                 break;
                                         }
                                     }
@@ -363,56 +363,56 @@ namespace WindowsFormsApplication_AirSet
                             }
                         }
                     }
-                    // elem_01st is reused for each new cfg. The earlier cfg is already attached to
+                    // elem_cfg is reused for each new cfg. The earlier cfg is already attached to
                     // root, so reassigning the variable does not remove it. Each step becomes one
                     // cfg holding number, level, then hours, and the steps appear in order 1 to 6.
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_01);
-                    elem_01st.AppendChild(elem_tmrdim_13);
-                    elem_01st.AppendChild(elem_tmrdim_07);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_01);
+                    elem_cfg.AppendChild(elem_tmrdim_cl_01);
+                    elem_cfg.AppendChild(elem_tmrdim_ct_01);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_02);
-                    elem_01st.AppendChild(elem_tmrdim_14);
-                    elem_01st.AppendChild(elem_tmrdim_08);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_02);
+                    elem_cfg.AppendChild(elem_tmrdim_cl_02);
+                    elem_cfg.AppendChild(elem_tmrdim_ct_02);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_03);
-                    elem_01st.AppendChild(elem_tmrdim_15);
-                    elem_01st.AppendChild(elem_tmrdim_09);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_03);
+                    elem_cfg.AppendChild(elem_tmrdim_cl_03);
+                    elem_cfg.AppendChild(elem_tmrdim_ct_03);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_04);
-                    elem_01st.AppendChild(elem_tmrdim_16);
-                    elem_01st.AppendChild(elem_tmrdim_10);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_04);
+                    elem_cfg.AppendChild(elem_tmrdim_cl_04);
+                    elem_cfg.AppendChild(elem_tmrdim_ct_04);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_05);
-                    elem_01st.AppendChild(elem_tmrdim_17);
-                    elem_01st.AppendChild(elem_tmrdim_11);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_05);
+                    elem_cfg.AppendChild(elem_tmrdim_cl_05);
+                    elem_cfg.AppendChild(elem_tmrdim_ct_05);
 
                     // There is no TmDim_Tim6 control, so step 6 puts the fade time in its
                     // tmrDimHrs slot. The sixth cfg therefore reads step number 6, level 6, then
                     // Fadetime.
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_06);
-                    elem_01st.AppendChild(elem_tmrdim_18);
-                    elem_01st.AppendChild(elem_tmrdim_12);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_06);
+                    elem_cfg.AppendChild(elem_tmrdim_cl_06);
+                    elem_cfg.AppendChild(elem_tmrdim_ct_06);
 
                     // The seventh cfg is not a dimming step. It holds tmrDimNum 7, the power-on
                     // time and the midnight setting. Mode 11 writes both values as 0, mode 14
                     // writes its power-on time and 0, and mode 15 reads both from its panel.
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_tmrdim_19);
-                    elem_01st.AppendChild(elem_tmrdim_20);
-                    elem_01st.AppendChild(elem_tmrdim_21);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_tmrdim_cn_07);
+                    elem_cfg.AppendChild(elem_tmrdim_pwr);
+                    elem_cfg.AppendChild(elem_tmrdim_mid);
                 }
                 #endregion
                 
@@ -595,89 +595,89 @@ namespace WindowsFormsApplication_AirSet
                     // CLO_C14, cloHrs 65.
                     elem_clo_ct_14.InnerText = "65";
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_01);
-                    elem_01st.AppendChild(elem_clo_cl_01);
-                    elem_01st.AppendChild(elem_clo_ct_01);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_01);
+                    elem_cfg.AppendChild(elem_clo_cl_01);
+                    elem_cfg.AppendChild(elem_clo_ct_01);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_02);
-                    elem_01st.AppendChild(elem_clo_cl_02);
-                    elem_01st.AppendChild(elem_clo_ct_02);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_02);
+                    elem_cfg.AppendChild(elem_clo_cl_02);
+                    elem_cfg.AppendChild(elem_clo_ct_02);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_03);
-                    elem_01st.AppendChild(elem_clo_cl_03);
-                    elem_01st.AppendChild(elem_clo_ct_03);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_03);
+                    elem_cfg.AppendChild(elem_clo_cl_03);
+                    elem_cfg.AppendChild(elem_clo_ct_03);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_04);
-                    elem_01st.AppendChild(elem_clo_cl_04);
-                    elem_01st.AppendChild(elem_clo_ct_04);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_04);
+                    elem_cfg.AppendChild(elem_clo_cl_04);
+                    elem_cfg.AppendChild(elem_clo_ct_04);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_05);
-                    elem_01st.AppendChild(elem_clo_cl_05);
-                    elem_01st.AppendChild(elem_clo_ct_05);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_05);
+                    elem_cfg.AppendChild(elem_clo_cl_05);
+                    elem_cfg.AppendChild(elem_clo_ct_05);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_06);
-                    elem_01st.AppendChild(elem_clo_cl_06);
-                    elem_01st.AppendChild(elem_clo_ct_06);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_06);
+                    elem_cfg.AppendChild(elem_clo_cl_06);
+                    elem_cfg.AppendChild(elem_clo_ct_06);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_07);
-                    elem_01st.AppendChild(elem_clo_cl_07);
-                    elem_01st.AppendChild(elem_clo_ct_07);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_07);
+                    elem_cfg.AppendChild(elem_clo_cl_07);
+                    elem_cfg.AppendChild(elem_clo_ct_07);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_08);
-                    elem_01st.AppendChild(elem_clo_cl_08);
-                    elem_01st.AppendChild(elem_clo_ct_08);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_08);
+                    elem_cfg.AppendChild(elem_clo_cl_08);
+                    elem_cfg.AppendChild(elem_clo_ct_08);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_09);
-                    elem_01st.AppendChild(elem_clo_cl_09);
-                    elem_01st.AppendChild(elem_clo_ct_09);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_09);
+                    elem_cfg.AppendChild(elem_clo_cl_09);
+                    elem_cfg.AppendChild(elem_clo_ct_09);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_10);
-                    elem_01st.AppendChild(elem_clo_cl_10);
-                    elem_01st.AppendChild(elem_clo_ct_10);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_10);
+                    elem_cfg.AppendChild(elem_clo_cl_10);
+                    elem_cfg.AppendChild(elem_clo_ct_10);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_11);
-                    elem_01st.AppendChild(elem_clo_cl_11);
-                    elem_01st.AppendChild(elem_clo_ct_11);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_11);
+                    elem_cfg.AppendChild(elem_clo_cl_11);
+                    elem_cfg.AppendChild(elem_clo_ct_11);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_12);
-                    elem_01st.AppendChild(elem_clo_cl_12);
-                    elem_01st.AppendChild(elem_clo_ct_12);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_12);
+                    elem_cfg.AppendChild(elem_clo_cl_12);
+                    elem_cfg.AppendChild(elem_clo_ct_12);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_13);
-                    elem_01st.AppendChild(elem_clo_cl_13);
-                    elem_01st.AppendChild(elem_clo_ct_13);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_13);
+                    elem_cfg.AppendChild(elem_clo_cl_13);
+                    elem_cfg.AppendChild(elem_clo_ct_13);
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_clo_cn_14);
-                    elem_01st.AppendChild(elem_clo_cl_14);
-                    elem_01st.AppendChild(elem_clo_ct_14);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_clo_cn_14);
+                    elem_cfg.AppendChild(elem_clo_cl_14);
+                    elem_cfg.AppendChild(elem_clo_ct_14);
                 }
                 #endregion
 
@@ -727,14 +727,14 @@ namespace WindowsFormsApplication_AirSet
                         }
                     }
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
-                    elem_01st.AppendChild(elem_otp_resL);
-                    elem_01st.AppendChild(elem_otp_resM);
-                    elem_01st.AppendChild(elem_otp_resH);
-                    elem_01st.AppendChild(elem_otp_resU);
-                    elem_01st.AppendChild(elem_otp_valL);
-                    elem_01st.AppendChild(elem_otp_valH);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
+                    elem_cfg.AppendChild(elem_otp_resL);
+                    elem_cfg.AppendChild(elem_otp_resM);
+                    elem_cfg.AppendChild(elem_otp_resH);
+                    elem_cfg.AppendChild(elem_otp_resU);
+                    elem_cfg.AppendChild(elem_otp_valL);
+                    elem_cfg.AppendChild(elem_otp_valH);
                 }                
                 #endregion
 
@@ -770,26 +770,26 @@ namespace WindowsFormsApplication_AirSet
 
                     elem_dali_eof.InnerText = frmDAL.Get_EOF().ToString();
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
 
                     // The append order differs from the order the getters were called: dimcurve
                     // comes before shortaddr, and fadetime before faderate. The file follows this
                     // append order.
-                    elem_01st.AppendChild(elem_dali_dimcurve);                
-                    elem_01st.AppendChild(elem_dali_shortaddr);
+                    elem_cfg.AppendChild(elem_dali_dimcurve);                
+                    elem_cfg.AppendChild(elem_dali_shortaddr);
                 
 
-                    elem_01st.AppendChild(elem_dali_fadetime);                
-                    elem_01st.AppendChild(elem_dali_faderate);                
+                    elem_cfg.AppendChild(elem_dali_fadetime);                
+                    elem_cfg.AppendChild(elem_dali_faderate);                
 
-                    elem_01st.AppendChild(elem_dali_minlev);                
-                    elem_01st.AppendChild(elem_dali_maxlev);                
+                    elem_cfg.AppendChild(elem_dali_minlev);                
+                    elem_cfg.AppendChild(elem_dali_maxlev);                
 
-                    elem_01st.AppendChild(elem_dali_poweronlev);                
-                    elem_01st.AppendChild(elem_dali_sysfaillev);                
+                    elem_cfg.AppendChild(elem_dali_poweronlev);                
+                    elem_cfg.AppendChild(elem_dali_sysfaillev);                
 
-                    elem_01st.AppendChild(elem_dali_eof);
+                    elem_cfg.AppendChild(elem_dali_eof);
                 }
                 #endregion
 
@@ -812,7 +812,7 @@ namespace WindowsFormsApplication_AirSet
                     XmlElement elem_d4i_rated_life = xmlDoc.CreateElement("d4i_rlife");
                     XmlElement elem_d4i_temp = xmlDoc.CreateElement("d4i_rtemp");
                     XmlElement elem_d4i_rstarts = xmlDoc.CreateElement("d4i_rstart");
-                    XmlElement elem_d4i_clor = xmlDoc.CreateElement("d4i_color");
+                    XmlElement elem_d4i_color = xmlDoc.CreateElement("d4i_color");
                     XmlElement elem_d4i_bussta = xmlDoc.CreateElement("d4i_bus");
                     XmlElement elem_d4i_id_string = xmlDoc.CreateElement("d4i_id_string");
 
@@ -820,7 +820,7 @@ namespace WindowsFormsApplication_AirSet
                     elem_d4i_id_number.InnerText = frmD4i.Get_ID_Number().ToString();
                     // Color and ID string are already strings and go in without ToString.
                     // InnerText escapes any markup characters in them.
-                    elem_d4i_clor.InnerText = frmD4i.Get_Color();
+                    elem_d4i_color.InnerText = frmD4i.Get_Color();
                     elem_d4i_id_string.InnerText = frmD4i.Get_ID_String();
                     elem_d4i_bussta.InnerText = frmD4i.Get_BPS_Sta().ToString();
                     elem_d4i_man_yy.InnerText = frmD4i.Get_Man_YY().ToString();
@@ -837,33 +837,33 @@ namespace WindowsFormsApplication_AirSet
                     elem_d4i_temp.InnerText = frmD4i.Get_Rated_Temp().ToString();
                     elem_d4i_rstarts.InnerText = frmD4i.Get_Rated_Starts().ToString();                                        
 
-                    elem_01st = xmlDoc.CreateElement("cfg");
-                    root.AppendChild(elem_01st);
+                    elem_cfg = xmlDoc.CreateElement("cfg");
+                    root.AppendChild(elem_cfg);
 
                     // The D4i cfg lists identity fields first, then manufacture year and week,
                     // then electrical and optical ratings, then rated life, temperature and
                     // starts. This append order is the file order.
-                    elem_01st.AppendChild(elem_d4i_gtin);                
-                    elem_01st.AppendChild(elem_d4i_id_number);
-                    elem_01st.AppendChild(elem_d4i_clor);
-                    elem_01st.AppendChild(elem_d4i_id_string);
-                    elem_01st.AppendChild(elem_d4i_bussta);
+                    elem_cfg.AppendChild(elem_d4i_gtin);                
+                    elem_cfg.AppendChild(elem_d4i_id_number);
+                    elem_cfg.AppendChild(elem_d4i_color);
+                    elem_cfg.AppendChild(elem_d4i_id_string);
+                    elem_cfg.AppendChild(elem_d4i_bussta);
 
-                    elem_01st.AppendChild(elem_d4i_man_yy);
-                    elem_01st.AppendChild(elem_d4i_man_ww);
+                    elem_cfg.AppendChild(elem_d4i_man_yy);
+                    elem_cfg.AppendChild(elem_d4i_man_ww);
                 
-                    elem_01st.AppendChild(elem_d4i_inputpwr);
-                    elem_01st.AppendChild(elem_d4i_inputpwr_min);
-                    elem_01st.AppendChild(elem_d4i_acvolt_min);
-                    elem_01st.AppendChild(elem_d4i_acvolt_max);
-                    elem_01st.AppendChild(elem_d4i_lightoutput);
-                    elem_01st.AppendChild(elem_d4i_cri);
-                    elem_01st.AppendChild(elem_d4i_cct);
-                    elem_01st.AppendChild(elem_d4i_distype);
+                    elem_cfg.AppendChild(elem_d4i_inputpwr);
+                    elem_cfg.AppendChild(elem_d4i_inputpwr_min);
+                    elem_cfg.AppendChild(elem_d4i_acvolt_min);
+                    elem_cfg.AppendChild(elem_d4i_acvolt_max);
+                    elem_cfg.AppendChild(elem_d4i_lightoutput);
+                    elem_cfg.AppendChild(elem_d4i_cri);
+                    elem_cfg.AppendChild(elem_d4i_cct);
+                    elem_cfg.AppendChild(elem_d4i_distype);
 
-                    elem_01st.AppendChild(elem_d4i_rated_life);                
-                    elem_01st.AppendChild(elem_d4i_temp);
-                    elem_01st.AppendChild(elem_d4i_rstarts);
+                    elem_cfg.AppendChild(elem_d4i_rated_life);                
+                    elem_cfg.AppendChild(elem_d4i_temp);
+                    elem_cfg.AppendChild(elem_d4i_rstarts);
                 }
                 #endregion
 

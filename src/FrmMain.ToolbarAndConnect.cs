@@ -41,16 +41,15 @@ namespace WindowsFormsApplication_AirSet
             if (DialogResult == DialogResult.Yes)
             {
                 tBtn_nfc.Text = "NFC Gen2";
-                PrgNfcV2cfg x = new PrgNfcV2cfg();
-                x.StartPosition = FormStartPosition.CenterParent;
-                x.ShowDialog();
+                PrgNfcV2cfg portForm = new PrgNfcV2cfg();
+                portForm.StartPosition = FormStartPosition.CenterParent;
+                portForm.ShowDialog();
                 nfc_mode_selected = true;
                 nfc_v2_selected = true; 
                 nfc_cpr30_selected = false;
                 // The port chosen in the Gen2 dialog is applied before the timer restarts, so the
                 // first Gen2 query uses it.
-                string tmp_comm = x.GetCOMM ();
-                this.NFC_V2.InitComm(tmp_comm);
+                this.NFC_V2.InitComm(portForm.GetCOMM ());
             }
             else if (DialogResult == DialogResult.OK)
             {
@@ -287,8 +286,8 @@ namespace WindowsFormsApplication_AirSet
         /// <param name="hw_ver">驱动电源硬件版本号</param>
         private void UI_change_by_ModelName(string str, byte hw_ver)
         {
-            bool b_sta_mode0_6 = true, b_sta_mode0_10 = true, b_sta_pwm = true, b_sta_timer = true, b_sta_dim_off = true, b_sta_tmr_btn = true, b_sta_dali =true;
-            bool b_sta_mode0_6_41A = false, b_sta_dim_d4i = false, b_sta_dmx=false;
+            bool b_sta_mode0_6 = true, b_sta_mode0_10 = true, b_sta_pwm = true, b_sta_timer = true, b_sta_dim_off = true, b_sta_tmr_btn = true, b_sta_clo =true;
+            bool b_sta_dal_btn = false, b_sta_dim_d4i = false, b_sta_dmx=false;
             string mm0_6 = "0-9V", mm0_10 = "0-10V", mmT = "Timer";
             // Later checks override earlier ones. A name that holds both "-AR" and "-MR" ends up
             // with the "-MR" settings, and "-TR" is applied last over either. A name matching none
@@ -297,7 +296,7 @@ namespace WindowsFormsApplication_AirSet
             if (str.Contains("-AR"))
             {
                 b_sta_tmr_btn = false;  //20180507
-                b_sta_dali = false;     //20180507
+                b_sta_clo = false;     //20180507
                 b_sta_mode0_6 = false;  //20180503
                 b_sta_mode0_10 = false;
                 b_sta_pwm = false;
@@ -310,8 +309,8 @@ namespace WindowsFormsApplication_AirSet
                 if (hw_ver == 0x09)
                 {
                     b_sta_tmr_btn = true;  //20180503
-                    b_sta_dali = true;
-                    b_sta_mode0_6_41A = true;
+                    b_sta_clo = true;
+                    b_sta_dal_btn = true;
 
                     b_sta_mode0_6 = true;
                     mm0_6 = "DALI";
@@ -321,8 +320,8 @@ namespace WindowsFormsApplication_AirSet
                 if (str.Contains("DAX"))
                 {
                     b_sta_tmr_btn = true;  //20180503
-                    b_sta_dali = true;
-                    b_sta_mode0_6_41A = true;
+                    b_sta_clo = true;
+                    b_sta_dal_btn = true;
                     b_sta_dim_d4i = true;
 
                     b_sta_mode0_6 = true;
@@ -333,8 +332,8 @@ namespace WindowsFormsApplication_AirSet
                 if (str.Contains("APD"))
                 {
                     b_sta_tmr_btn = true;  //20180503
-                    b_sta_dali = true;
-                    b_sta_mode0_6_41A = true;
+                    b_sta_clo = true;
+                    b_sta_dal_btn = true;
                     b_sta_dim_d4i = true;
                     b_sta_dim_off = true;   //20180803
 
@@ -349,7 +348,7 @@ namespace WindowsFormsApplication_AirSet
             if (str.Contains("-MR"))
             {
                 b_sta_tmr_btn = false;  //20180507
-                b_sta_dali = false;     //20180507
+                b_sta_clo = false;     //20180507
                 b_sta_dmx = true;       //20180802
 
                 b_sta_mode0_10 = false;
@@ -378,15 +377,15 @@ namespace WindowsFormsApplication_AirSet
             frmHome.SetDimModePwmVisibe(b_sta_pwm);
             frmHome.SetDimModeTmrVisibe(b_sta_timer, mmT);
             frmHome.SetDimOFFVisibe(b_sta_dim_off);
-            frmHome.SetCLOVisibe(b_sta_dali);
+            frmHome.SetCLOVisibe(b_sta_clo);
             // This runs after every visibility call, so the rearranging sees the final set of
             // shown modes.
             frmHome.ReRangeDimModeIco();
 
             tBtn_TMR.Visible = b_sta_tmr_btn;
             // The constant-lumen button follows the same flag as the CLO option on the home view.
-            tBtn_CLO.Visible = b_sta_dali;
-            tBtn_DAL.Visible = b_sta_mode0_6_41A;
+            tBtn_CLO.Visible = b_sta_clo;
+            tBtn_DAL.Visible = b_sta_dal_btn;
             tBtn_D4i.Visible = b_sta_dim_d4i;
             tBtn_DMX.Visible = b_sta_dmx;
         }

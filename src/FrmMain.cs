@@ -301,12 +301,12 @@ namespace WindowsFormsApplication_AirSet
                     // The OK flag is cleared before the dialog opens, even if the dialog is then
                     // cancelled.
                     set_ok_flag(false);
-                    OfflineCfg form1 = new OfflineCfg();
-                    form1.StartPosition = FormStartPosition.CenterParent;
-                    Boolean str_flag = false;
-                    if (form1.ShowDialog() == DialogResult.OK)
+                    OfflineCfg syncForm = new OfflineCfg();
+                    syncForm.StartPosition = FormStartPosition.CenterParent;
+                    Boolean b_save_started = false;
+                    if (syncForm.ShowDialog() == DialogResult.OK)
                     {
-                        profile_name = form1.GetProfileName();
+                        profile_name = syncForm.GetProfileName();
 
                         if (nfc_mode_selected)
                         {
@@ -320,10 +320,10 @@ namespace WindowsFormsApplication_AirSet
 
                                 tmr_nfc_v2_offline_save.Interval = 50;
                                 tmr_nfc_v2_offline_save.Start();
-                                str_flag = true;
+                                b_save_started = true;
                             }
                         }
-                        if (str_flag == true)
+                        if (b_save_started == true)
                         {
                             change_EnableSTA_Button(false);
                             // All operation buttons are disabled except the offline-save button
