@@ -65,7 +65,7 @@ namespace WindowsFormsApplication_AirSet
             }
             else if (3 == bStatus_NFC_Read_In_Process)
             {
-                bool bTmp = false;
+                bool bReadFail = false;
                 // Cleared on every pass so a tag whose version bytes fail the test below does not
                 // keep the previous tag's hardware revision. Block 96 must be read before the
                 // model block, because UI_change_by_ModelName uses this value.
@@ -73,23 +73,23 @@ namespace WindowsFormsApplication_AirSet
 
                 if (NFC_CPR30.ReadBlock(96))
                 {
-                    byte x = NFC_CPR30.rspDataRDMBLOCK[0];
-                    byte z = NFC_CPR30.rspDataRDMBLOCK[1];
+                    byte HW_Rev_H = NFC_CPR30.rspDataRDMBLOCK[0];
+                    byte HW_Rev_L = NFC_CPR30.rspDataRDMBLOCK[1];
                     // The hardware revision byte is taken only when neither version byte is 0x00
                     // or 0xFF.
-                    if( (x != 0xFF) && (z != 0xFF) && (x != 0x00) && (z != 0x00) )
+                    if( (HW_Rev_H != 0xFF) && (HW_Rev_L != 0xFF) && (HW_Rev_H != 0x00) && (HW_Rev_L != 0x00) )
                     {
                         HW_Rev_Read = NFC_CPR30.rspDataRDMBLOCK[2];
                     }
                     // For display only, a major byte of 0xFF shows as 1 and a minor byte of 0xFF
                     // as 0, so FF FF reads "1.0".
-                    if (x == 0xFF) { x = 0x01; }
-                    if (z == 0xFF) { z = 0x00; }
-                    frmHome.SetFwRevision(x.ToString() + "." + z.ToString());
+                    if (HW_Rev_H == 0xFF) { HW_Rev_H = 0x01; }
+                    if (HW_Rev_L == 0xFF) { HW_Rev_L = 0x00; }
+                    frmHome.SetFwRevision(HW_Rev_H.ToString() + "." + HW_Rev_L.ToString());
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 if (NFC_CPR30.ReadBlock(0x00))   //MODEL
                 {
@@ -110,12 +110,12 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 if (NFC_CPR30.ReadBlock(0x10))   //V_OUT, I_IN
                 {
@@ -144,13 +144,13 @@ namespace WindowsFormsApplication_AirSet
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 if (NFC_CPR30.ReadBlock(0x20))   //DIMMING MODE
                 {
                     if (0 == CrcCheck.GetChecksum(NFC_CPR30.rspDataRDMBLOCK, 0, 32))
                     {
-                        ushort Set_Current, Session_Addr;
+                        ushort Set_Current, DMX_Addr;
                         byte bDimmingMode;
 
                         Set_Current = NFC_CPR30.ReadWordFromBuf(0x00);
@@ -160,8 +160,8 @@ namespace WindowsFormsApplication_AirSet
                         // read below. It is read only while the DMX tab is visible.
                         if( tBtn_DMX.Visible )
                         {
-                            Session_Addr = NFC_CPR30.ReadWordFromBuf(0x04);
-                            frmDMX.Set_ShortAddr(Session_Addr);
+                            DMX_Addr = NFC_CPR30.ReadWordFromBuf(0x04);
+                            frmDMX.Set_ShortAddr(DMX_Addr);
                         }
 
                         frmHome.SetIoutRead(Set_Current);
@@ -231,12 +231,12 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }
                 }                
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 if(NFC_CPR30.ReadBlock(0x28))   // OTP config
                 {
@@ -301,7 +301,7 @@ namespace WindowsFormsApplication_AirSet
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 // TbCnt counts how many of the two CLO table blocks passed their checksum.
                 byte TbCnt = 0;
@@ -333,7 +333,7 @@ namespace WindowsFormsApplication_AirSet
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 // Whether this half is read depends on the CLO flag set from block 0x30, so 0x30
                 // must be read first. If 0x30 failed its checksum, the flag still holds whatever
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication_AirSet
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 // The 14 entries span both blocks, 7 in each, so they are converted and sent only
                 // when 0x30 and 0x38 both passed the checksum. With one block bad, frmCLO keeps
@@ -400,13 +400,13 @@ namespace WindowsFormsApplication_AirSet
                 // bytes equals its fourth.
                 if(NFC_CPR30.ReadBlock(0x61))
                 {
-                    string TsTmp = null;
-                    ushort[] wTmp = new ushort[2];
+                    string total_hours = null;
+                    ushort[] Hr_Read = new ushort[2];
                     // A first record of 00 00 FF FF is shown as zero hours without looking at the
                     // second record.
                     if (0 == NFC_CPR30.ReadByteFromBuf(0x00) && 0 == NFC_CPR30.ReadByteFromBuf(0x01) && 0xFF == NFC_CPR30.ReadByteFromBuf(0x02) && 0xFF == NFC_CPR30.ReadByteFromBuf(0x03))
                     {
-                        TsTmp = "0" + " " + str_Hours;
+                        total_hours = "0" + " " + str_Hours;
                     }
                     else
                     {                        
@@ -414,71 +414,71 @@ namespace WindowsFormsApplication_AirSet
                         // becomes 0x05, and 80 80 05 05 is a valid record.
                         if ((byte)(NFC_CPR30.ReadByteFromBuf(0) + NFC_CPR30.ReadByteFromBuf(1) + NFC_CPR30.ReadByteFromBuf(2)) == NFC_CPR30.ReadByteFromBuf(3))
                         {
-                            wTmp[0] = NFC_CPR30.ReadWordFromBuf(0x00);
+                            Hr_Read[0] = NFC_CPR30.ReadWordFromBuf(0x00);
                         }
                         if ((byte)(NFC_CPR30.ReadByteFromBuf(4) + NFC_CPR30.ReadByteFromBuf(5) + NFC_CPR30.ReadByteFromBuf(6)) == NFC_CPR30.ReadByteFromBuf(7))
                         {
-                            wTmp[1] = NFC_CPR30.ReadWordFromBuf(0x04);
+                            Hr_Read[1] = NFC_CPR30.ReadWordFromBuf(0x04);
                         }
                         // The larger hours word of the two records is shown. A record failing its
                         // check counts as 0, so if both fail the display reads 0 hours.
-                        if (wTmp[0] > wTmp[1])
+                        if (Hr_Read[0] > Hr_Read[1])
                         {
-                            TsTmp = wTmp[0].ToString();
+                            total_hours = Hr_Read[0].ToString();
                         }
                         else
                         {
-                            TsTmp = wTmp[1].ToString();
+                            total_hours = Hr_Read[1].ToString();
                         }
-                        TsTmp = TsTmp + " " + str_Hours;
+                        total_hours = total_hours + " " + str_Hours;
                     }
-                    frmCLO.SetTotalHours(TsTmp);
+                    frmCLO.SetTotalHours(total_hours);
 
-                    decimal TdTmp = 0;
+                    decimal pwr_on_time = 0;
                     // If the second record starts FF FF and its last two bytes match, its third
                     // byte is used as it is. Otherwise the third byte of each valid record is
                     // used, with 0xFF read as 0, and the larger one wins.
                     if ((0xFF == NFC_CPR30.ReadByteFromBuf(0x04)) && (0xFF == NFC_CPR30.ReadByteFromBuf(0x05)) && (NFC_CPR30.ReadByteFromBuf(0x06) == NFC_CPR30.ReadByteFromBuf(0x07)))
                     {
-                        TdTmp = (decimal)NFC_CPR30.ReadByteFromBuf(0x06);
+                        pwr_on_time = (decimal)NFC_CPR30.ReadByteFromBuf(0x06);
                     }
                     else
                     {
-                        byte bStart = 0;
-                        byte bEnd = 0;
+                        byte Hr_Cycle = 0;
+                        byte Hr_Power_On = 0;
                         if ((byte)(NFC_CPR30.ReadByteFromBuf(0x00) + NFC_CPR30.ReadByteFromBuf(0x01) + NFC_CPR30.ReadByteFromBuf(0x02)) == NFC_CPR30.ReadByteFromBuf(0x03))
                         {
-                            bStart = NFC_CPR30.ReadByteFromBuf(0x02);
-                            if (bStart == 0xFF)
+                            Hr_Cycle = NFC_CPR30.ReadByteFromBuf(0x02);
+                            if (Hr_Cycle == 0xFF)
                             {
-                                bStart = 0;
+                                Hr_Cycle = 0;
                             }
                         }
                         if ((byte)(NFC_CPR30.ReadByteFromBuf(0x04) + NFC_CPR30.ReadByteFromBuf(0x05) + NFC_CPR30.ReadByteFromBuf(0x06)) == NFC_CPR30.ReadByteFromBuf(0x07))
                         {
-                            bEnd = NFC_CPR30.ReadByteFromBuf(0x06);
-                            if (bEnd == 0xFF)
+                            Hr_Power_On = NFC_CPR30.ReadByteFromBuf(0x06);
+                            if (Hr_Power_On == 0xFF)
                             {
-                                bEnd = 0;
+                                Hr_Power_On = 0;
                             }
                         }
-                        if (bStart > bEnd)
+                        if (Hr_Cycle > Hr_Power_On)
                         {
-                            TdTmp = (decimal)bStart;
+                            pwr_on_time = (decimal)Hr_Cycle;
                         }
                         else
                         {
-                            TdTmp = (decimal)bEnd;
+                            pwr_on_time = (decimal)Hr_Power_On;
                         }
                     }
                                                             
                     // Halved, so an odd count gives a .5 value: 7 becomes 3.5.
-                    TdTmp /= 2;
-                    frmTmr.SetPwrOnTime(TdTmp);
+                    pwr_on_time /= 2;
+                    frmTmr.SetPwrOnTime(pwr_on_time);
                 }
                 else
                 {
-                    bTmp = true;
+                    bReadFail = true;
                 }
                 // The DALI and D4i blocks are read only while their tabs are visible. With a tab
                 // hidden, a reader failure there cannot mark the pass as failed.
@@ -503,7 +503,7 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }
                 }                
                 if(tBtn_D4i.Visible)
@@ -583,7 +583,7 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }
                     // Block addresses step by 8, so this reads 0x68. BLOCK 14 is 0x70 and BLOCK 15
                     // is 0x78.
@@ -591,17 +591,17 @@ namespace WindowsFormsApplication_AirSet
                     {
                         if (0 == CrcCheck.GetChecksum(NFC_CPR30.rspDataRDMBLOCK, 0, 32))
                         {
-                            ushort Addr16;
-                            Addr16 = 0;
+                            ushort u16Val;
+                            u16Val = 0;
                             for (byte i = 0; i < 2; i++)
                             {
-                                Addr16 = (ushort)(Addr16 << 8);
-                                Addr16 = (ushort)(Addr16 | NFC_CPR30.ReadByteFromBuf(i));
+                                u16Val = (ushort)(u16Val << 8);
+                                u16Val = (ushort)(u16Val | NFC_CPR30.ReadByteFromBuf(i));
                             }
-                            frmD4i.Show_CCT(Addr16);
-                            byte Addr8;
-                            Addr8 = NFC_CPR30.ReadByteFromBuf(2);
-                            frmD4i.Show_DisTyp(Addr8);
+                            frmD4i.Show_CCT(u16Val);
+                            byte u8Val;
+                            u8Val = NFC_CPR30.ReadByteFromBuf(2);
+                            frmD4i.Show_DisTyp(u8Val);
                             string TsTmp;
                             TsTmp = null;
                             for (byte i = 3; i < 27; i++)
@@ -612,30 +612,30 @@ namespace WindowsFormsApplication_AirSet
                             // The colour is cut at its first NUL. A NUL at index 0 or 1, or no NUL
                             // in the 24 bytes (IndexOf gives -1), yields null, so a one-character
                             // name or one filling all 24 bytes is passed as null.
-                            int TiTmp = TsTmp.IndexOf('\0');
-                            if (TiTmp > 1)
+                            int index = TsTmp.IndexOf('\0');
+                            if (index > 1)
                             {
-                                TsTmp = TsTmp.Remove(TiTmp, TsTmp.Length - TiTmp);
+                                TsTmp = TsTmp.Remove(index, TsTmp.Length - index);
                             }
                             else
                             {
                                 TsTmp = null;
                             }
                             frmD4i.Show_Color(TsTmp);
-                            Addr16 = 0;
+                            u16Val = 0;
                             for (byte i = 27; i < 29; i++)
                             {
-                                Addr16 = (ushort)(Addr16 << 8);
-                                Addr16 = (ushort)(Addr16 | NFC_CPR30.ReadByteFromBuf(i));
+                                u16Val = (ushort)(u16Val << 8);
+                                u16Val = (ushort)(u16Val | NFC_CPR30.ReadByteFromBuf(i));
                             }
-                            frmD4i.Show_Rated_Starts(Addr16);
-                            Addr8 = NFC_CPR30.ReadByteFromBuf(29);
-                            frmD4i.Show_BPS_Sta(Addr8);
+                            frmD4i.Show_Rated_Starts(u16Val);
+                            u8Val = NFC_CPR30.ReadByteFromBuf(29);
+                            frmD4i.Show_BPS_Sta(u8Val);
                         }
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }
                     if (NFC_CPR30.ReadBlock(0x58 + (8 * 3) ))  // BLOCK 14
                     {
@@ -653,7 +653,7 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }
                     if (NFC_CPR30.ReadBlock(0x58 + (8 * 4) ))  // BLOCK 15
                     {
@@ -676,14 +676,14 @@ namespace WindowsFormsApplication_AirSet
                     }
                     else
                     {
-                        bTmp = true;
+                        bReadFail = true;
                     }                    
                 }
 
                 // A failed block read, or a failed checksum in the model or dimming-mode block,
                 // shows the search text and retries after 200 ms. A full pass waits 1000 ms. Both
                 // go to state 4.
-                if(bTmp)
+                if(bReadFail)
                 {
                     label_STATUS.Text = str_Search;
                     set_ok_flag(false);

@@ -98,10 +98,10 @@ namespace WindowsFormsApplication_AirSet
                 HW_Rev_Read = 0;
                 if (NFC_CPR30.ReadBlock(96))
                 {
-                    byte data1 = NFC_CPR30.rspDataRDMBLOCK[0];
-                    byte data2 = NFC_CPR30.rspDataRDMBLOCK[1];
+                    byte HW_Rev_H = NFC_CPR30.rspDataRDMBLOCK[0];
+                    byte HW_Rev_L = NFC_CPR30.rspDataRDMBLOCK[1];
 
-                    if ((data1 != 255) && (data2 != 255) && (data1 != 0) && (data2 != 0))
+                    if ((HW_Rev_H != 255) && (HW_Rev_L != 255) && (HW_Rev_H != 0) && (HW_Rev_L != 0))
                     {
                         HW_Rev_Read = NFC_CPR30.rspDataRDMBLOCK[2];
                     }
@@ -939,7 +939,7 @@ namespace WindowsFormsApplication_AirSet
             {
                 if (tBtn_D4i.Visible)
                 {
-                    var gTIN = frmD4i.Get_GTIN();
+                    var GTIN = frmD4i.Get_GTIN();
                     var ID_Number = frmD4i.Get_ID_Number();
                     var InputPwr = frmD4i.Get_InputPwr();
                     var InputPwrMin = frmD4i.Get_InputPwrMin();
@@ -962,12 +962,12 @@ namespace WindowsFormsApplication_AirSet
                         // The GTIN keeps only its low 48 bits, in bytes 0–5, and the ID number all
                         // 64 bits, in 6–13, high byte first. The light output keeps 24 bits, at
                         // 26–28.
-                        tbuf[0] = (byte) (gTIN >> 40);
-                        tbuf[1] = (byte) (gTIN >> 32);
-                        tbuf[2] = (byte) (gTIN >> 24);
-                        tbuf[3] = (byte) (gTIN >> 16);
-                        tbuf[4] = (byte) (gTIN >> 8);
-                        tbuf[5] = (byte) (gTIN);
+                        tbuf[0] = (byte) (GTIN >> 40);
+                        tbuf[1] = (byte) (GTIN >> 32);
+                        tbuf[2] = (byte) (GTIN >> 24);
+                        tbuf[3] = (byte) (GTIN >> 16);
+                        tbuf[4] = (byte) (GTIN >> 8);
+                        tbuf[5] = (byte) (GTIN);
                         tbuf[6] = (byte) (ID_Number >> 56);
                         tbuf[7] = (byte) (ID_Number >> 48);
                         tbuf[8] = (byte) (ID_Number >> 40);

@@ -161,8 +161,8 @@ namespace WindowsFormsApplication_AirSet
                         {
                             if ((CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32) == 0))
                             {
-                                ushort uTemp16 = NFC_V1.ReadWordFromBuffer(0);
-                                byte ValueB = NFC_V1.g_aryAnswer[2];
+                                ushort u16_Iout = NFC_V1.ReadWordFromBuffer(0);
+                                byte bDimMode = NFC_V1.g_aryAnswer[2];
 
                                 if ((tBtn_DMX.Visible))
                                 {
@@ -173,11 +173,11 @@ namespace WindowsFormsApplication_AirSet
                                     frmDMX.Set_ShortAddr(addr);
                                 }
 
-                                frmHome.SetIoutRead(uTemp16);
-                                frmHome.ResetIoutSet(uTemp16);
-                                frmHome.SetDimModeNFC(ValueB);
-                                frmTmr.SetModeNFC(ValueB);
-                                if ((ValueB == 11) || (ValueB == 14) || (ValueB == 15))
+                                frmHome.SetIoutRead(u16_Iout);
+                                frmHome.ResetIoutSet(u16_Iout);
+                                frmHome.SetDimModeNFC(bDimMode);
+                                frmTmr.SetModeNFC(bDimMode);
+                                if ((bDimMode == 11) || (bDimMode == 14) || (bDimMode == 15))
                                 {
                                     // The layout is level and time pairs at offsets 4 to 22, a
                                     // sixth level at 24, the slew rate at 26 and the midnight byte
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication_AirSet
                                     // In mode 14 only, the five times are scaled by 100, so 12
                                     // becomes 1200. The product stays a double, so a raw time
                                     // above 655 is not cut to 16 bits.
-                                    if (ValueB == 14)
+                                    if (bDimMode == 14)
                                     {
                                         for (byte i = 0; i < 5; i++)
                                         {
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication_AirSet
                                     // TsDimLev and TsDimTim are fields. In other modes they keep
                                     // the values from an earlier read, and the timer form is not
                                     // updated.
-                                    frmTmr.SetConfig(ValueB, TsDimLev, TsDimTim, TsSlewRate);
+                                    frmTmr.SetConfig(bDimMode, TsDimLev, TsDimTim, TsSlewRate);
                                     frmTmr.SetMidNight(NFC_V1.ReadByteFromBuffer(28));
                                 }
 
@@ -252,22 +252,22 @@ namespace WindowsFormsApplication_AirSet
                                 // Integer division truncates, so 855 becomes 85. Both values are
                                 // then clamped to 1 to 1600, with the offset 4 value never above
                                 // the offset 6 value.
-                                ushort Temp1_OLTP = (ushort)(NFC_V1.ReadWordFromBuffer(6) / 10);
-                                ushort Temp2_OLTP = (ushort)(NFC_V1.ReadWordFromBuffer(4) / 10);
+                                ushort TripTemp_OLTP = (ushort)(NFC_V1.ReadWordFromBuffer(6) / 10);
+                                ushort RelTemp_OLTP = (ushort)(NFC_V1.ReadWordFromBuffer(4) / 10);
 
-                                byte Temp3_OLTP = NFC_V1.g_aryAnswer[17];
+                                byte DimLev_OLTP = NFC_V1.g_aryAnswer[17];
                                 byte btOLTP_Enable = NFC_V1.g_aryAnswer[18];
 
-                                if (Temp1_OLTP > 1600) Temp1_OLTP = 1600;
-                                if (Temp2_OLTP > 1600) Temp2_OLTP = 1600;
-                                if (Temp1_OLTP < 1) Temp1_OLTP = 1;
-                                if (Temp2_OLTP < 1) Temp2_OLTP = 1;
-                                if (Temp2_OLTP > Temp1_OLTP) Temp2_OLTP = Temp1_OLTP;
+                                if (TripTemp_OLTP > 1600) TripTemp_OLTP = 1600;
+                                if (RelTemp_OLTP > 1600) RelTemp_OLTP = 1600;
+                                if (TripTemp_OLTP < 1) TripTemp_OLTP = 1;
+                                if (RelTemp_OLTP < 1) RelTemp_OLTP = 1;
+                                if (RelTemp_OLTP > TripTemp_OLTP) RelTemp_OLTP = TripTemp_OLTP;
 
                                 // The accepted range is 1 to 100. Both 0 and anything above 99
                                 // become 100.
-                                if (Temp3_OLTP > 99) Temp3_OLTP = 100;
-                                if (Temp3_OLTP < 1) Temp3_OLTP = 100;
+                                if (DimLev_OLTP > 99) DimLev_OLTP = 100;
+                                if (DimLev_OLTP < 1) DimLev_OLTP = 100;
 
                                 // Only 0xE0 enables the protection. When disabled, frmOTP keeps
                                 // its previous configuration.
@@ -275,7 +275,7 @@ namespace WindowsFormsApplication_AirSet
                                 else frmHome.SetLampOTPEna(false);
 
                                 if (frmHome.GetLampOTPEna())
-                                    frmOTP.Reset_Config(Temp1_OLTP, Temp2_OLTP, Temp3_OLTP);
+                                    frmOTP.Reset_Config(TripTemp_OLTP, RelTemp_OLTP, DimLev_OLTP);
                             }
                         }
                         else

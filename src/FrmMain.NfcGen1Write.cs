@@ -80,9 +80,9 @@ namespace WindowsFormsApplication_AirSet
                 HW_Rev_Read = 0;
                 if (true == NFC_V1.ReadBlock(0x60))
                 {
-                    byte primer = NFC_V1.g_aryAnswer[0];
-                    byte second = NFC_V1.g_aryAnswer[1];
-                    if ((0xff != primer) && (0xff != second) && (0 != primer) && (0 != second))
+                    byte bMajor = NFC_V1.g_aryAnswer[0];
+                    byte bMinor = NFC_V1.g_aryAnswer[1];
+                    if ((0xff != bMajor) && (0xff != bMinor) && (0 != bMajor) && (0 != bMinor))
                     {
                         HW_Rev_Read = NFC_V1.g_aryAnswer[2];
                     }
@@ -449,10 +449,10 @@ namespace WindowsFormsApplication_AirSet
                     // Fourteen levels go from percent to the 1024 scale, so 75 % gives 768.
                     for (byte i = 0; i < 14; i++)
                     {
-                        decimal TsDimLev_Tmp = (decimal)CLO_DimLev[i];
-                        TsDimLev_Tmp *= 1024;
-                        TsDimLev_Tmp /= 100;
-                        CLO_DimLev[i] = TsDimLev_Tmp;   
+                        decimal CLO_DimLev_Tmp = (decimal)CLO_DimLev[i];
+                        CLO_DimLev_Tmp *= 1024;
+                        CLO_DimLev_Tmp /= 100;
+                        CLO_DimLev[i] = CLO_DimLev_Tmp;   
                     }
                     // Times 1–12 are capped at 50 before the ×1000, so the largest, 50000, still
                     // fits the 16 bits packed below. Times 0 and 13 are neither capped nor scaled.

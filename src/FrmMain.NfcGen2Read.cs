@@ -507,7 +507,7 @@ namespace WindowsFormsApplication_AirSet
                 {
                     // Total of hours
                     {
-                        string tmp = null;
+                        string total_hours = null;
                         UInt16 Hr_Cycle_Read, Hr_Power_On_Read;
                         byte b0 = NFC_V2.ReadBuffer[0];
                         byte b1 = NFC_V2.ReadBuffer[1];
@@ -525,7 +525,7 @@ namespace WindowsFormsApplication_AirSet
                         // The pattern 00 00 FF FF in bytes 4-7 is shown as zero hours without the
                         // sum check.
                         if ((0 == NFC_V2.ReadBuffer[4]) && (0 == NFC_V2.ReadBuffer[5]) && (255 == NFC_V2.ReadBuffer[6]) && (255 == NFC_V2.ReadBuffer[7]))
-                            tmp = "0" + " " + str_Hours;
+                            total_hours = "0" + " " + str_Hours;
                         else
                         {
 
@@ -558,20 +558,20 @@ namespace WindowsFormsApplication_AirSet
                             // "0" is shown.
                             if (Hr_Cycle_Read > Hr_Power_On_Read)
                             {
-                                tmp = Hr_Cycle_Read.ToString();
+                                total_hours = Hr_Cycle_Read.ToString();
                             }
                             else
                             {
-                                tmp = Hr_Power_On_Read.ToString();
+                                total_hours = Hr_Power_On_Read.ToString();
                             }
 
-                            tmp = tmp + " " + str_Hours;
+                            total_hours = total_hours + " " + str_Hours;
                         }
-                        frmCLO.SetTotalHours(tmp);
+                        frmCLO.SetTotalHours(total_hours);
                     }
 
                     // power on hour
-                    decimal dat = 0;
+                    decimal pwr_on_time = 0;
                     {
 
                         // This pattern is tested before the additive checks below because it can
@@ -579,7 +579,7 @@ namespace WindowsFormsApplication_AirSet
                         // 11 = x.
                         if ((255 == NFC_V2.ReadBuffer[8]) && (255 == NFC_V2.ReadBuffer[9]) && (NFC_V2.ReadBuffer[10] == NFC_V2.ReadBuffer[11]))
                         {
-                            dat = (decimal)NFC_V2.ReadBuffer[10];
+                            pwr_on_time = (decimal)NFC_V2.ReadBuffer[10];
                         }
                         else
                         {
@@ -615,16 +615,16 @@ namespace WindowsFormsApplication_AirSet
 
                             if (Hr_Cycle > Hr_Power_On)
                             {
-                                dat = (decimal)Hr_Cycle;
+                                pwr_on_time = (decimal)Hr_Cycle;
                             }
                             else
                             {
-                                dat = (decimal)Hr_Power_On;
+                                pwr_on_time = (decimal)Hr_Power_On;
                             }
                         }
                         // The result is in halves. Example: 9 gives 4.5.
-                        dat /= 2;
-                        frmTmr.SetPwrOnTime(dat);
+                        pwr_on_time /= 2;
+                        frmTmr.SetPwrOnTime(pwr_on_time);
                     }
 
                     label_STATUS.Text = str_Reading + "70%";

@@ -76,20 +76,20 @@ namespace WindowsFormsApplication_AirSet
 						frmHome.SetDimOff_L(0);
 						frmHome.SetDimOff_H(0.2);
 					}
-					double value = frmHome.GetDimOff_L();
-					double value2 = frmHome.GetDimOff_H();
-					// The stored values are hundredths. The high value is raised to at least low +
+					double DimOFF_L = frmHome.GetDimOff_L();
+					double DimOFF_H = frmHome.GetDimOff_H();
+					// The stored values are hundredths. The high DimOFF_L is raised to at least low +
 					// 20 and written back so the form shows it. Example: low 0.5 and high 0.6 give
 					// 50 and 60, so high becomes 70 and the form shows 0.7.
-					value = Math.Round(value * 100);
-					value2 = Math.Round(value2 * 100);
-					if (value + 20.0 > value2)
+					DimOFF_L = Math.Round(DimOFF_L * 100);
+					DimOFF_H = Math.Round(DimOFF_H * 100);
+					if (DimOFF_L + 20.0 > DimOFF_H)
 					{
-						value2 = value + 20.0;
-						frmHome.SetDimOff_H(value2 / 100);
+						DimOFF_H = DimOFF_L + 20.0;
+						frmHome.SetDimOff_H(DimOFF_H / 100);
 					}
-					ushort high = (ushort)value2;
-					ushort low = (ushort)value;
+					ushort high = (ushort)DimOFF_H;
+					ushort low = (ushort)DimOFF_L;
 					// Block 18 holds high then low, each big-endian.
 					this.tbuf[0] = (byte)(high >> 8);
 					this.tbuf[1] = (byte)high;
@@ -107,7 +107,7 @@ namespace WindowsFormsApplication_AirSet
 			if (this.bStatus_NFC_Write_In_Process == 4)
 			{
 				ushort Iset_Raw = frmHome.GetIoutSet();
-				ushort dMXAddress = frmDMX.Get_ShortAddr();
+				ushort DMX_Addr = frmDMX.Get_ShortAddr();
 				byte midnight = frmTmr.GetMidNight();
 				byte dimMode = frmHome.GetDimModeNFC();
 				// Mode 11 means the timer form supplies the real mode and the schedule. Levels go
@@ -151,8 +151,8 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[index++] = (byte)Iset_Raw;
 					this.tbuf[index++] = dimMode;
 					this.tbuf[index++] = byte.MaxValue;
-					this.tbuf[index++] = (byte)(dMXAddress >> 8);
-					this.tbuf[index++] = (byte)dMXAddress;
+					this.tbuf[index++] = (byte)(DMX_Addr >> 8);
+					this.tbuf[index++] = (byte)DMX_Addr;
 				}
 				else
 				{
@@ -319,8 +319,8 @@ namespace WindowsFormsApplication_AirSet
 			}
 			if (this.bStatus_NFC_Write_In_Process == 8)
 			{
-				bool cLOEna = frmHome.GetCLOEna();
-				if (cLOEna)
+				bool CLO_Ena = frmHome.GetCLOEna();
+				if (CLO_Ena)
 				{
 					// The 14 CLO levels go to the 1024 scale. Times 1-12 are capped at 50 and then
 					// multiplied by 1000, so 60 becomes 50000, which still fits 16 bits. Times 0
@@ -357,7 +357,7 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[(int)(i * 4 + 2)] = (byte)(CLO_DimTim[(int)i] >> 8);
 					this.tbuf[(int)(i * 4 + 3)] = (byte)CLO_DimTim[(int)i];
 				}
-				if (cLOEna)
+				if (CLO_Ena)
 				{
 					this.tbuf[30] = 224;
 				}
@@ -488,7 +488,7 @@ namespace WindowsFormsApplication_AirSet
 			{
 				// Block 99 combines the reset bytes and the power-on time. It is written if either
 				// is set.
-				bool flag = false;
+				bool bWriteFlag = false;
 				this.tbuf[0] = byte.MaxValue;
 				this.tbuf[1] = byte.MaxValue;
 				this.tbuf[2] = byte.MaxValue;
@@ -496,7 +496,7 @@ namespace WindowsFormsApplication_AirSet
 				{
 					this.tbuf[0] = 0;
 					this.tbuf[1] = 0;
-					flag = true;
+					bWriteFlag = true;
 				}
 				byte pwrOnTime2 = frmTmr.GetPwrOnTime();
 				if (pwrOnTime2 != byte.MaxValue)
@@ -507,9 +507,9 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[3] = this.tbuf[0];
 					this.tbuf[3] += this.tbuf[1];
 					this.tbuf[3] += this.tbuf[2];
-					flag = true;
+					bWriteFlag = true;
 				}
-				if (flag)
+				if (bWriteFlag)
 				{
 					this.wr_block_start = 99;
 					this.wr_block_end = 99;
@@ -627,7 +627,7 @@ namespace WindowsFormsApplication_AirSet
 					ushort cct = frmD4i.Get_CCT();
 					ushort rated_Starts = frmD4i.Get_Rated_Starts();
 					byte disTyp = frmD4i.Get_DisTyp();
-					byte bPS_Sta = frmD4i.Get_BPS_Sta();
+					byte BPS_Sta = frmD4i.Get_BPS_Sta();
 					// Encoding.Default is the system ANSI code page, so the stored bytes depend on
 					// the PC's locale. If GetBytes throws, for example on a null string, the field
 					// falls back to zeros.
@@ -671,7 +671,7 @@ namespace WindowsFormsApplication_AirSet
 					}
 					this.tbuf[27] = (byte)(rated_Starts >> 8);
 					this.tbuf[28] = (byte)rated_Starts;
-					this.tbuf[29] = bPS_Sta;
+					this.tbuf[29] = BPS_Sta;
 					this.tbuf[30] = 85;
 					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
 					this.wr_block_start = 104;

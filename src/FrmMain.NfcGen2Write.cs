@@ -116,16 +116,16 @@ namespace WindowsFormsApplication_AirSet
                     // byte 31 to match this rule.
                     if (0 == CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0x0000, 32))
                     {
-                        string ModeName = null;
+                        string model_name = null;
                         // All 32 bytes, the checksum byte included, become the name, one char per
                         // byte. Byte values 0–255 map straight to U+0000–U+00FF.
                         for (Byte i = 0; i < 32; i++)
                         {
-                            ModeName += ((char)NFC_V2.ReadBuffer[i]).ToString();
+                            model_name += ((char)NFC_V2.ReadBuffer[i]).ToString();
                         }
-                        frmHome.SetDrvModel(ModeName);
+                        frmHome.SetDrvModel(model_name);
 
-                        UI_change_by_ModelName(ModeName, HW_Rev_Read);
+                        UI_change_by_ModelName(model_name, HW_Rev_Read);
 
                         bOK = true;
                     }
