@@ -179,7 +179,7 @@ namespace WindowsFormsApplication_AirSet
             UInt16 set_h = 0;
             UInt16 set_l = 0;
             UInt16 set = 0;
-            Boolean b = false;
+            Boolean bClamped = false;
 
 
             try
@@ -198,23 +198,23 @@ namespace WindowsFormsApplication_AirSet
             }
             finally
             {
-                b = false;
+                bClamped = false;
                 if (set > set_h)
                 {
                     set = set_h;
-                    b = true;
+                    bClamped = true;
                 }
 
                 if (set < set_l)
                 {
                     set = set_l;
-                    b = true;
+                    bClamped = true;
                 }
             }
 
             // Only a clamped value is written back. Writing it also raises ValueChanged, so the
             // info update runs once more.
-            if (b == true)
+            if (bClamped == true)
             {
                 Iout_set.Value = set;
                 Driver_Info_update(set);
@@ -647,17 +647,17 @@ namespace WindowsFormsApplication_AirSet
             chart_Main.ChartAreas["ChartArea1"].AxisX.MajorGrid.LineColor = System.Drawing.Color.Gray;
             chart_Main.ChartAreas["ChartArea1"].AxisY.MajorGrid.LineColor = System.Drawing.Color.Gray;
 
-            UInt16 Ipart;
+            UInt16 axis_step;
             // Axes end one step past the maximum. For example, Imax 1050 gives a step of 210 and
             // an X range of 0–1260. A step truncated to 0 leaves the interval and maximum at 0.
-            Ipart = (UInt16)(Imax / 5);
-            chart_Main.ChartAreas["ChartArea1"].AxisX.Maximum = Ipart * 6;
-            chart_Main.ChartAreas["ChartArea1"].AxisX.Interval = Ipart;
+            axis_step = (UInt16)(Imax / 5);
+            chart_Main.ChartAreas["ChartArea1"].AxisX.Maximum = axis_step * 6;
+            chart_Main.ChartAreas["ChartArea1"].AxisX.Interval = axis_step;
             chart_Main.ChartAreas["ChartArea1"].AxisX.Minimum = 0;
 
-            Ipart = (UInt16)(prange_v / 5);
-            chart_Main.ChartAreas["ChartArea1"].AxisY.Maximum = Ipart * 6;
-            chart_Main.ChartAreas["ChartArea1"].AxisY.Interval = Ipart;
+            axis_step = (UInt16)(prange_v / 5);
+            chart_Main.ChartAreas["ChartArea1"].AxisY.Maximum = axis_step * 6;
+            chart_Main.ChartAreas["ChartArea1"].AxisY.Interval = axis_step;
             chart_Main.ChartAreas["ChartArea1"].AxisY.Minimum = 0;
 
             chart_Main.Series["Series1"].ChartArea = "ChartArea1";
@@ -760,13 +760,13 @@ namespace WindowsFormsApplication_AirSet
         {
             UInt32 Pmax;
             UInt32 uiImax, uiImin;
-            UInt32 Vomax_h, Vomax_l, Pomax_h, Pomax_l;
+            UInt32 Vout_lo, Vout_hi, Pout_lo, Pout_hi;
 
 
             //使用XML加载ModelData 
             XmlNodeList list_name = xmlDocModelData.GetElementsByTagName("name");
 
-            XmlNode vmax = null;
+            XmlNode pwr_node = null;
             XmlNode imax = null;
             XmlNode imin = null;
 
@@ -774,28 +774,27 @@ namespace WindowsFormsApplication_AirSet
             // label wins, so models that differ only after the 12th character share one entry.
             foreach (XmlNode nodename in list_name)
             {
-                string moddl = nodename.InnerXml;//获取节点文本  
-                string moddl2 = drv_name.Text;
+                string db_model = nodename.InnerXml;//获取节点文本  
+                string drv_model = drv_name.Text;
 
-                if (moddl.Length > 12)
+                if (db_model.Length > 12)
                 {
-                    moddl = moddl.Remove(12, moddl.Length - 12);
+                    db_model = db_model.Remove(12, db_model.Length - 12);
                 }
 
-                if (moddl2.Length > 12)
+                if (drv_model.Length > 12)
                 {
-                    moddl2 = moddl2.Remove(12, moddl2.Length - 12);
+                    drv_model = drv_model.Remove(12, drv_model.Length - 12);
                 }
 
-                if (moddl == moddl2)
+                if (db_model == drv_model)
                 {
                     try
                     {
-                        // The entry must list three siblings after the name, in this order: power
-                        // (read into Pmax despite the variable name), maximum current, minimum
-                        // current.
-                        vmax = nodename.NextSibling;
-                        imax = vmax.NextSibling;
+                        // The entry must list three siblings after the name, in this order: power,
+                        // maximum current, minimum current.
+                        pwr_node = nodename.NextSibling;
+                        imax = pwr_node.NextSibling;
                         imin = imax.NextSibling;
                         break;
                     }
@@ -810,17 +809,17 @@ namespace WindowsFormsApplication_AirSet
             uiImax = 0;
             uiImin = 0;
 
-            UInt16 uiImin_o = 70;
+            UInt16 uiIset = 70;
             double dre;
 
-            uiImin_o = uiIout;
+            uiIset = uiIout;
 
 
-            // With no match or an empty document, vmax is null and this throws; the catch zeroes
-            // Pmax, and the range labels are then hidden.
+            // With no match or an empty document, pwr_node is null and this throws; the catch
+            // zeroes Pmax, and the range labels are then hidden.
             try
             {
-                Pmax = Convert.ToUInt32(vmax.InnerXml);
+                Pmax = Convert.ToUInt32(pwr_node.InnerXml);
                 uiImax = Convert.ToUInt32(imax.InnerXml);
                 uiImin = Convert.ToUInt32(imin.InnerXml);
             }
@@ -839,62 +838,62 @@ namespace WindowsFormsApplication_AirSet
                     lab_Pout_max.Visible = false;
                     lab_Watt.Visible = false;
                 }
-                else if (uiImin_o > 0)
+                else if (uiIset > 0)
                 {
-                    Main_Chart_Update(Pmax, uiImax, uiImin, uiImin_o);
+                    Main_Chart_Update(Pmax, uiImax, uiImin, uiIset);
 
 
                     // Voltage follows the set current only at or above the database minimum; below
                     // it, the minimum current caps the voltage while power still uses the set
                     // current.
-                    if (uiImin_o >= uiImin) // change I
+                    if (uiIset >= uiImin) // change I
                     {
                         // A fractional part above 0.4 rounds up, not 0.5. For example, 75 W at
                         // 1050 mA gives 71.43, shown as 72 V, while 600/1050 of 75 gives 42.86,
                         // shown as 43 V.
-                        dre = (double)(Pmax * 1000) / (double)uiImin_o;  //change I
-                        Vomax_l = (uint)dre;
-                        if ((dre - Vomax_l) > 0.4)
+                        dre = (double)(Pmax * 1000) / (double)uiIset;  //change I
+                        Vout_hi = (uint)dre;
+                        if ((dre - Vout_hi) > 0.4)
                         {
-                            Vomax_l++;
+                            Vout_hi++;
                         }
 
-                        dre = (double)(Pmax * 600) / (double)uiImin_o; //change I
-                        Vomax_h = (uint)dre;
-                        if ((dre - Vomax_h) > 0.4)
+                        dre = (double)(Pmax * 600) / (double)uiIset; //change I
+                        Vout_lo = (uint)dre;
+                        if ((dre - Vout_lo) > 0.4)
                         {
-                            Vomax_h++;
+                            Vout_lo++;
                         }
                     }
                     else
                     {
                         dre = (double)Pmax * 1000 / (double)uiImin;
-                        Vomax_l = (uint)dre;
-                        if ((dre - Vomax_l) > 0.4)
+                        Vout_hi = (uint)dre;
+                        if ((dre - Vout_hi) > 0.4)
                         {
-                            Vomax_l++;
+                            Vout_hi++;
                         }
 
                         dre = (double)Pmax * 600 / (double)uiImin;
-                        Vomax_h = (uint)dre;
-                        if ((dre - Vomax_h) > 0.4)
+                        Vout_lo = (uint)dre;
+                        if ((dre - Vout_lo) > 0.4)
                         {
-                            Vomax_h++;
+                            Vout_lo++;
                         }
                     }
                     // Continuing the example, 72 V × 1050 mA gives 75.6, shown as 76 W, and 43 V ×
                     // 1050 mA gives 45.15, shown as 45 W.
-                    dre = (double)Vomax_l * (double)uiImin_o / 1000; //change I
-                    Pomax_l = (uint)dre;
-                    if ((dre - Pomax_l) > 0.4)
+                    dre = (double)Vout_hi * (double)uiIset / 1000; //change I
+                    Pout_hi = (uint)dre;
+                    if ((dre - Pout_hi) > 0.4)
                     {
-                        Pomax_l++;
+                        Pout_hi++;
                     }
-                    dre = (double)Vomax_h * (double)uiImin_o / 1000; //change I
-                    Pomax_h = (uint)dre;
-                    if ((dre - Pomax_h) > 0.4)
+                    dre = (double)Vout_lo * (double)uiIset / 1000; //change I
+                    Pout_lo = (uint)dre;
+                    if ((dre - Pout_lo) > 0.4)
                     {
-                        Pomax_h++;
+                        Pout_lo++;
                     }
 
                     // The lower bound shown is a tenth of the database minimum (integer division),
@@ -906,14 +905,14 @@ namespace WindowsFormsApplication_AirSet
                     lab_Home_mA.Location = p_Home_mA;
                     lab_Home_mA.Visible = true;
 
-                    lab_Vout_max.Text = Vomax_h.ToString() + " - " + Vomax_l.ToString();
+                    lab_Vout_max.Text = Vout_lo.ToString() + " - " + Vout_hi.ToString();
                     lab_Vout_max.Visible = true;
                     Point pv = lab_Vout_max.Location;
                     pv.X += lab_Vout_max.Size.Width;
                     lab_Vdc.Location = pv;
                     lab_Vdc.Visible = true;
 
-                    lab_Pout_max.Text = Pomax_h.ToString() + " - " + Pomax_l.ToString();
+                    lab_Pout_max.Text = Pout_lo.ToString() + " - " + Pout_hi.ToString();
                     lab_Pout_max.Visible = true;
                     Point pp = lab_Pout_max.Location;
                     pp.X += lab_Pout_max.Size.Width;

@@ -43,25 +43,25 @@ namespace WindowsFormsApplication_AirSet
         }
 
         /// <summary>
-        /// Reads the page: p1 trip temperature (degC), p2 release temperature (degC), p3 dim level
-        /// (%) at over-temperature.
+        /// Reads the page: the trip and release temperatures (degC) and the dim level (%) at
+        /// over-temperature.
         /// </summary>
-        public void GetConfig(ref ushort p1, ref ushort p2, ref byte p3)
+        public void GetConfig(ref ushort trip_tmp, ref ushort release_tmp, ref byte dim_lev)
         {
-            p1 = (ushort)this.radTrackBar_Tmp_U.Value;
-            p2 = (ushort)this.radTrackBar_Tmp_H.Value;
-            p3 = (byte)this.radTrackBar_Val_H.Value;
+            trip_tmp = (ushort)this.radTrackBar_Tmp_U.Value;
+            release_tmp = (ushort)this.radTrackBar_Tmp_H.Value;
+            dim_lev = (byte)this.radTrackBar_Val_H.Value;
         }
 
         /// <summary>
         /// Shows values read from a driver, in the order GetConfig gives them. Each value is
         /// clamped into its track bar's range, since the track bar throws outside it.
         /// </summary>
-        public void Reset_Config(ushort p1, ushort p2, byte p3)
+        public void Reset_Config(ushort trip_tmp, ushort release_tmp, byte dim_lev)
         {
-            SetInRange(this.radTrackBar_Tmp_U, p1);
-            SetInRange(this.radTrackBar_Tmp_H, p2);
-            SetInRange(this.radTrackBar_Val_H, p3);
+            SetInRange(this.radTrackBar_Tmp_U, trip_tmp);
+            SetInRange(this.radTrackBar_Tmp_H, release_tmp);
+            SetInRange(this.radTrackBar_Val_H, dim_lev);
         }
 
         private static void SetInRange(RadTrackBar bar, float val)

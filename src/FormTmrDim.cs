@@ -249,10 +249,10 @@ namespace WindowsFormsApplication_AirSet
         /// Inverse of GetMidNight: index = code - 12. An unknown code selects index 4 (23:00), not
         /// 00:00.
         /// </summary>
-        public void SetMidNight(byte set)
+        public void SetMidNight(byte bCode)
         {
             int index = 0;
-            switch (set)
+            switch (bCode)
             {
                 case 12:
                     index = 0;
@@ -312,21 +312,21 @@ namespace WindowsFormsApplication_AirSet
         public byte GetPwrOnTime()
         {
             byte bCode = 0xff;
-            double m = 0;
+            double PwrOnTime = 0;
             
             if (rBt_M_M.Checked) 
             {
                 // A failed read falls back to 10 h. The finally block then encodes 10 h as 20.
-                try { m = Convert.ToDouble(PwrOnTime_Mid.Value); }
-                catch { m = 10; }
-                finally { bCode = (byte)(m*2); }
+                try { PwrOnTime = Convert.ToDouble(PwrOnTime_Mid.Value); }
+                catch { PwrOnTime = 10; }
+                finally { bCode = (byte)(PwrOnTime*2); }
             }
             // The percentage mode has an operating-time control of its own.
             if (rBt_M_P.Checked) 
             {
-                try { m = Convert.ToDouble(PwrOnTime_Pcnt.Value); }
-                catch { m = 10; }
-                finally { bCode = (byte)(m*2); }
+                try { PwrOnTime = Convert.ToDouble(PwrOnTime_Pcnt.Value); }
+                catch { PwrOnTime = 10; }
+                finally { bCode = (byte)(PwrOnTime*2); }
             }
             return bCode;
         }
@@ -338,15 +338,15 @@ namespace WindowsFormsApplication_AirSet
         /// limits, because assigning outside Minimum..Maximum throws. Both panels get the same
         /// value.
         /// </summary>
-        public void SetPwrOnTime(decimal bPwrOnTime)
+        public void SetPwrOnTime(decimal PwrOnTime)
         {
-            if (bPwrOnTime < PwrOnTime_Mid.Minimum) { PwrOnTime_Mid.Value = PwrOnTime_Mid.Minimum; }
-            else if (bPwrOnTime > PwrOnTime_Mid.Maximum) { PwrOnTime_Mid.Value = PwrOnTime_Mid.Maximum; }
-            else { PwrOnTime_Mid.Value = bPwrOnTime; }
+            if (PwrOnTime < PwrOnTime_Mid.Minimum) { PwrOnTime_Mid.Value = PwrOnTime_Mid.Minimum; }
+            else if (PwrOnTime > PwrOnTime_Mid.Maximum) { PwrOnTime_Mid.Value = PwrOnTime_Mid.Maximum; }
+            else { PwrOnTime_Mid.Value = PwrOnTime; }
 
-            if (bPwrOnTime < PwrOnTime_Pcnt.Minimum) { PwrOnTime_Pcnt.Value = PwrOnTime_Pcnt.Minimum; }
-            else if (bPwrOnTime > PwrOnTime_Pcnt.Maximum) { PwrOnTime_Pcnt.Value = PwrOnTime_Pcnt.Maximum; }
-            else { PwrOnTime_Pcnt.Value = bPwrOnTime; }
+            if (PwrOnTime < PwrOnTime_Pcnt.Minimum) { PwrOnTime_Pcnt.Value = PwrOnTime_Pcnt.Minimum; }
+            else if (PwrOnTime > PwrOnTime_Pcnt.Maximum) { PwrOnTime_Pcnt.Value = PwrOnTime_Pcnt.Maximum; }
+            else { PwrOnTime_Pcnt.Value = PwrOnTime; }
 
         }
 
@@ -762,7 +762,7 @@ namespace WindowsFormsApplication_AirSet
             UInt16 lv1 = 0, lv2 = 0, lv3 = 0, lv4 = 0, lv5 = 0, lv6 = 0;
             double TmS_1 = 0, TmS_2 = 0, TmS_3 = 0, TmS_4 = 0, TmS_5 = 0;
             double time1 = 0, time2 = 0, time3 = 0, time4 = 0;
-            double All_Time = 0;
+            double time5 = 0;
             if (mode == 0)
             {
                 pl_Tmr_F.Visible = true;
@@ -894,7 +894,7 @@ namespace WindowsFormsApplication_AirSet
                 time2 = 0;
                 time3 = 0;
                 time4 = 0;
-                All_Time = 0;
+                time5 = 0;
 
                 // Percentage steps are cumulative shares of the night, clipped to 100. Example:
                 // the defaults of 20% each give edges at 20, 40, 60, 80 and 100, so level 6 has
@@ -903,12 +903,12 @@ namespace WindowsFormsApplication_AirSet
                 time2 = TmS_2 + time1;
                 time3 = TmS_3 + time2;
                 time4 = TmS_4 + time3;
-                All_Time = TmS_5 + time4;
+                time5 = TmS_5 + time4;
                 if (time1 > 100) { time1 = 100; }
                 if (time2 > 100) { time2 = 100; }
                 if (time3 > 100) { time3 = 100; }
                 if (time4 > 100) { time4 = 100; }
-                if (All_Time > 100) { All_Time = 100; }
+                if (time5 > 100) { time5 = 100; }
                 chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Title = str_Percent;
                 this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Maximum = 100;
                 this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Minimum = 0;
@@ -924,8 +924,8 @@ namespace WindowsFormsApplication_AirSet
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(time3, lv4 / 100.0);
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(time4, lv4 / 100.0);
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(time4, lv5 / 100.0);
-                this.chart_TmrDim.Series["Series1"].Points.AddXY(All_Time, lv5 / 100.0);
-                this.chart_TmrDim.Series["Series1"].Points.AddXY(All_Time, lv6 / 100.0);
+                this.chart_TmrDim.Series["Series1"].Points.AddXY(time5, lv5 / 100.0);
+                this.chart_TmrDim.Series["Series1"].Points.AddXY(time5, lv6 / 100.0);
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(100, lv6 / 100.0);
             }
             if (mode == 2)
@@ -934,7 +934,7 @@ namespace WindowsFormsApplication_AirSet
                 pl_Tmr_P.Visible = false;
                 pl_Tmr_F.Visible = false;
                 // Used if reading the controls fails; matches the designer default of 10 h.
-                double constTime = 10.0;
+                double PwrOnTime = 10.0;
                 string midTime;
                 try
                 {
@@ -949,7 +949,7 @@ namespace WindowsFormsApplication_AirSet
                     TmS_3 = Convert.ToDouble(TmDim_Tim3_Mid.Value);
                     TmS_4 = Convert.ToDouble(TmDim_Tim4_Mid.Value);
                     TmS_5 = Convert.ToDouble(TmDim_Tim5_Mid.Value);
-                    constTime = Convert.ToDouble(PwrOnTime_Mid.Value);
+                    PwrOnTime = Convert.ToDouble(PwrOnTime_Mid.Value);
                     midTime = MidNight_Set.Text;
                 }
                 catch
@@ -965,7 +965,7 @@ namespace WindowsFormsApplication_AirSet
                     TmS_3 = 0;
                     TmS_4 = 0;
                     TmS_5 = 0;
-                    constTime = 10;
+                    PwrOnTime = 10;
                     midTime = "00:00";
                 }
                 // In midnight mode all five durations are hours counted from 15:00 and added up.
@@ -975,12 +975,12 @@ namespace WindowsFormsApplication_AirSet
                 time2 = TmS_2 + time1;
                 time3 = TmS_3 + time2;
                 time4 = TmS_4 + time3;
-                All_Time = TmS_5 + time4;
+                time5 = TmS_5 + time4;
                 if (time1 > 16) { time1 = 16; }
                 if (time2 > 16) { time2 = 16; }
                 if (time3 > 16) { time3 = 16; }
                 if (time4 > 16) { time4 = 16; }
-                if (All_Time > 16) { All_Time = 16; }
+                if (time5 > 16) { time5 = 16; }
 
                 // Axis origin for the midnight chart. DateTime.Parse puts it on today's date, and
                 // AddHours(16) ends the axis at 07:00 the next day. Only the time of day matters
@@ -1002,8 +1002,8 @@ namespace WindowsFormsApplication_AirSet
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(time3).ToOADate(), lv4 / 100.0);
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(time4).ToOADate(), lv4 / 100.0);
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(time4).ToOADate(), lv5 / 100.0);
-                this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(All_Time).ToOADate(), lv5 / 100.0);
-                this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(All_Time).ToOADate(), lv6 / 100.0);
+                this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(time5).ToOADate(), lv5 / 100.0);
+                this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(time5).ToOADate(), lv6 / 100.0);
                 this.chart_TmrDim.Series["Series1"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(16).ToOADate(), lv6 / 100.0);
                 double MidNight_Offset;
                 // The offset is hours from the 15:00 axis start to the chosen midnight: 21:00 is 6
@@ -1061,20 +1061,19 @@ namespace WindowsFormsApplication_AirSet
                 // 3..13, i.e. 18:00 to 04:00. Midnight 03:00 (offset 12) with 10 h gives 7..16,
                 // because 5 h after midnight would pass the end of the axis.
                 double after_MidNight = 16 - MidNight_Offset;
-                double half_PwrOnTime = constTime / 2;
-                double half_PwrOnTime2 = constTime / 2;
-                double XAxis_minimum = 0;
+                double half_PwrOnTime = PwrOnTime / 2;
+                double PwrOn_Start = 0;
                 // The lower edge moves off 0 only when half the operating time is shorter than the
                 // span from 15:00 to midnight.
-                if (half_PwrOnTime < MidNight_Offset) { XAxis_minimum = MidNight_Offset - half_PwrOnTime; }
-                double XAxis_maximum = 16;
+                if (half_PwrOnTime < MidNight_Offset) { PwrOn_Start = MidNight_Offset - half_PwrOnTime; }
+                double PwrOn_End = 16;
                 // The upper edge stays at 16 unless half the operating time fits before the end of
                 // the axis.
-                if (half_PwrOnTime2 < (after_MidNight)) { XAxis_maximum = MidNight_Offset + half_PwrOnTime2; }
+                if (half_PwrOnTime < (after_MidNight)) { PwrOn_End = MidNight_Offset + half_PwrOnTime; }
 
                 // The window is sampled every quarter hour. The operating time steps by 0.5 h, so
                 // both window edges are multiples of 0.25 and land on samples.
-                for (double i = XAxis_minimum; i <= XAxis_maximum; i += 0.25)
+                for (double i = PwrOn_Start; i <= PwrOn_End; i += 0.25)
                 {
                     if (i < time1)
                     {
@@ -1125,18 +1124,18 @@ namespace WindowsFormsApplication_AirSet
                         this.chart_TmrDim.Series["Series2"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(i).ToOADate(), lv5 / 100.0);
                         continue;
                     }
-                    if (i < All_Time)
+                    if (i < time5)
                     {
                         this.chart_TmrDim.Series["Series2"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(i).ToOADate(), lv5 / 100.0);
                         continue;
                     }
-                    if (i == All_Time)
+                    if (i == time5)
                     {
                         this.chart_TmrDim.Series["Series2"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(i).ToOADate(), lv5 / 100.0);
                         this.chart_TmrDim.Series["Series2"].Points.AddXY(DateTime.Parse(str_Starttime).AddHours(i).ToOADate(), lv6 / 100.0);
                         continue;
                     }
-                    // XAxis_maximum never exceeds 16, so every sample that passes all step bounds
+                    // PwrOn_End never exceeds 16, so every sample that passes all step bounds
                     // lands here at level 6.
                     if (i <= 16)
                     {
