@@ -505,7 +505,7 @@ namespace WindowsFormsApplication_AirSet
             {
                 try
                 {
-                    val = Convert.ToString(tBx_Color.Text);
+                    val = tBx_Color.Text;
                 }
                 catch
                 {
@@ -535,7 +535,7 @@ namespace WindowsFormsApplication_AirSet
             {
                 try
                 {
-                    val = Convert.ToString(tBx_ID_String.Text);
+                    val = tBx_ID_String.Text;
                 }
                 catch
                 {

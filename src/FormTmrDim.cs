@@ -194,8 +194,7 @@ namespace WindowsFormsApplication_AirSet
         public byte GetMidNight()
         {
             byte bCode = 0;
-            string strMidnite = MidNight_Set.Text;
-            switch (strMidnite)
+            switch (MidNight_Set.Text)
             {
                 case "21:00":
                     bCode = 12;
@@ -526,12 +525,12 @@ namespace WindowsFormsApplication_AirSet
             {
                 try
                 {
-                    this.TmDim_Lev1.Value = (Decimal)(TsDimLev[0]);
-                    this.TmDim_Lev2.Value = (Decimal)(TsDimLev[1]);
-                    this.TmDim_Lev3.Value = (Decimal)(TsDimLev[2]);
-                    this.TmDim_Lev4.Value = (Decimal)(TsDimLev[3]);
-                    this.TmDim_Lev5.Value = (Decimal)(TsDimLev[4]);
-                    this.TmDim_Lev6.Value = (Decimal)(TsDimLev[5]);
+                    this.TmDim_Lev1.Value = TsDimLev[0];
+                    this.TmDim_Lev2.Value = TsDimLev[1];
+                    this.TmDim_Lev3.Value = TsDimLev[2];
+                    this.TmDim_Lev4.Value = TsDimLev[3];
+                    this.TmDim_Lev5.Value = TsDimLev[4];
+                    this.TmDim_Lev6.Value = TsDimLev[5];
 
                     // The traditional start delay goes in as raw seconds; no division.
                     this.TmDim_Tim1.Value = (Decimal)(TsDimTim[0]);
@@ -551,12 +550,12 @@ namespace WindowsFormsApplication_AirSet
             {
                 try
                 {
-                    this.TmDim_Lev1_Pcnt.Value = (Decimal)(TsDimLev[0]);
-                    this.TmDim_Lev2_Pcnt.Value = (Decimal)(TsDimLev[1]);
-                    this.TmDim_Lev3_Pcnt.Value = (Decimal)(TsDimLev[2]);
-                    this.TmDim_Lev4_Pcnt.Value = (Decimal)(TsDimLev[3]);
-                    this.TmDim_Lev5_Pcnt.Value = (Decimal)(TsDimLev[4]);
-                    this.TmDim_Lev6_Pcnt.Value = (Decimal)(TsDimLev[5]);
+                    this.TmDim_Lev1_Pcnt.Value = TsDimLev[0];
+                    this.TmDim_Lev2_Pcnt.Value = TsDimLev[1];
+                    this.TmDim_Lev3_Pcnt.Value = TsDimLev[2];
+                    this.TmDim_Lev4_Pcnt.Value = TsDimLev[3];
+                    this.TmDim_Lev5_Pcnt.Value = TsDimLev[4];
+                    this.TmDim_Lev6_Pcnt.Value = TsDimLev[5];
 
                     this.TmDim_Tim1_Pcnt.Value = (Decimal)((TsDimTim[0]) / 100.0);
                     this.TmDim_Tim2_Pcnt.Value = (Decimal)((TsDimTim[1]) / 100.0);
@@ -574,12 +573,12 @@ namespace WindowsFormsApplication_AirSet
             {
                 try
                 {
-                    this.TmDim_Lev1_Mid.Value = (Decimal)(TsDimLev[0]);
-                    this.TmDim_Lev2_Mid.Value = (Decimal)(TsDimLev[1]);
-                    this.TmDim_Lev3_Mid.Value = (Decimal)(TsDimLev[2]);
-                    this.TmDim_Lev4_Mid.Value = (Decimal)(TsDimLev[3]);
-                    this.TmDim_Lev5_Mid.Value = (Decimal)(TsDimLev[4]);
-                    this.TmDim_Lev6_Mid.Value = (Decimal)(TsDimLev[5]);
+                    this.TmDim_Lev1_Mid.Value = TsDimLev[0];
+                    this.TmDim_Lev2_Mid.Value = TsDimLev[1];
+                    this.TmDim_Lev3_Mid.Value = TsDimLev[2];
+                    this.TmDim_Lev4_Mid.Value = TsDimLev[3];
+                    this.TmDim_Lev5_Mid.Value = TsDimLev[4];
+                    this.TmDim_Lev6_Mid.Value = TsDimLev[5];
 
                     this.TmDim_Tim1_Mid.Value = (Decimal)((TsDimTim[0]) / 3600.0);
                     this.TmDim_Tim2_Mid.Value = (Decimal)((TsDimTim[1]) / 3600.0);
@@ -612,22 +611,22 @@ namespace WindowsFormsApplication_AirSet
             // so a stored 4500 matches a control showing 1.25.
             if (mode == 4)
             {
-                if (this.TmDim_Lev1.Value != (Decimal)(TsDimLev[0]))
+                if (this.TmDim_Lev1.Value != TsDimLev[0])
                     return true;
 
-                if (this.TmDim_Lev2.Value != (Decimal)(TsDimLev[1]))
+                if (this.TmDim_Lev2.Value != TsDimLev[1])
                     return true;
 
-                if (this.TmDim_Lev3.Value != (Decimal)(TsDimLev[2]))
+                if (this.TmDim_Lev3.Value != TsDimLev[2])
                     return true;
 
-                if (this.TmDim_Lev4.Value != (Decimal)(TsDimLev[3]))
+                if (this.TmDim_Lev4.Value != TsDimLev[3])
                     return true;
 
-                if (this.TmDim_Lev5.Value != (Decimal)(TsDimLev[4]))
+                if (this.TmDim_Lev5.Value != TsDimLev[4])
                     return true;
 
-                if (this.TmDim_Lev6.Value != (Decimal)(TsDimLev[5]))
+                if (this.TmDim_Lev6.Value != TsDimLev[5])
                     return true;
 
 
@@ -653,22 +652,22 @@ namespace WindowsFormsApplication_AirSet
 
             if (mode == 14)
             {
-                if (this.TmDim_Lev1_Pcnt.Value != (Decimal)(TsDimLev[0]))
+                if (this.TmDim_Lev1_Pcnt.Value != TsDimLev[0])
                     return true;
 
-                if (this.TmDim_Lev2_Pcnt.Value != (Decimal)(TsDimLev[1]))
+                if (this.TmDim_Lev2_Pcnt.Value != TsDimLev[1])
                     return true;
 
-                if (this.TmDim_Lev3_Pcnt.Value != (Decimal)(TsDimLev[2]))
+                if (this.TmDim_Lev3_Pcnt.Value != TsDimLev[2])
                     return true;
 
-                if (this.TmDim_Lev4_Pcnt.Value != (Decimal)(TsDimLev[3]))
+                if (this.TmDim_Lev4_Pcnt.Value != TsDimLev[3])
                     return true;
 
-                if (this.TmDim_Lev5_Pcnt.Value != (Decimal)(TsDimLev[4]))
+                if (this.TmDim_Lev5_Pcnt.Value != TsDimLev[4])
                     return true;
 
-                if (this.TmDim_Lev6_Pcnt.Value != (Decimal)(TsDimLev[5]))
+                if (this.TmDim_Lev6_Pcnt.Value != TsDimLev[5])
                     return true;
 
                 if (this.TmDim_Tim1_Pcnt.Value != (Decimal)((TsDimTim[0]) / 100.0))
@@ -693,22 +692,22 @@ namespace WindowsFormsApplication_AirSet
 
             if (mode == 15)
             {
-                if (this.TmDim_Lev1_Mid.Value != (Decimal)(TsDimLev[0]))
+                if (this.TmDim_Lev1_Mid.Value != TsDimLev[0])
                     return true;
 
-                if (this.TmDim_Lev2_Mid.Value != (Decimal)(TsDimLev[1]))
+                if (this.TmDim_Lev2_Mid.Value != TsDimLev[1])
                     return true;
 
-                if (this.TmDim_Lev3_Mid.Value != (Decimal)(TsDimLev[2]))
+                if (this.TmDim_Lev3_Mid.Value != TsDimLev[2])
                     return true;
 
-                if (this.TmDim_Lev4_Mid.Value != (Decimal)(TsDimLev[3]))
+                if (this.TmDim_Lev4_Mid.Value != TsDimLev[3])
                     return true;
 
-                if (this.TmDim_Lev5_Mid.Value != (Decimal)(TsDimLev[4]))
+                if (this.TmDim_Lev5_Mid.Value != TsDimLev[4])
                     return true;
 
-                if (this.TmDim_Lev6_Mid.Value != (Decimal)(TsDimLev[5]))
+                if (this.TmDim_Lev6_Mid.Value != TsDimLev[5])
                     return true;
 
                 if (this.TmDim_Tim1_Mid.Value != (Decimal)((TsDimTim[0]) / 3600.0))

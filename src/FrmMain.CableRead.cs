@@ -203,12 +203,12 @@ namespace WindowsFormsApplication_AirSet
                             // Both limits are little-endian, low byte first: bytes 7 and 8 give
                             // the lower limit and bytes 9 and 10 the upper. For example, 0xE8,
                             // 0x03 gives 1000 mA.
-                            Iout_L = (ushort)_Msg[8];
+                            Iout_L = _Msg[8];
                             Iout_L <<= 8;
-                            Iout_L += (ushort)_Msg[7];
-                            Iout_H = (ushort)_Msg[10];
+                            Iout_L += _Msg[7];
+                            Iout_H = _Msg[10];
                             Iout_H <<= 8;
-                            Iout_H += (ushort)_Msg[9];
+                            Iout_H += _Msg[9];
                             // The upper limit is passed first.
                             frmHome.SetIoutRang(Iout_H, Iout_L);
                         }
@@ -253,9 +253,9 @@ namespace WindowsFormsApplication_AirSet
                         {
                             ushort iout_set;    //mA
                             // The current is little-endian in mA, from bytes 7 and 8.
-                            iout_set = (ushort)_Msg[8];
+                            iout_set = _Msg[8];
                             iout_set <<= 8;
-                            iout_set += (ushort)_Msg[7];
+                            iout_set += _Msg[7];
                             frmHome.SetIoutRead(iout_set);
                             // Read mode loads the value into the setting; verify mode only flags a
                             // mismatch.
@@ -674,7 +674,7 @@ namespace WindowsFormsApplication_AirSet
                             else if (Addr_Lev_Timer == 0xf0)
                             {
                                 frmTmr.SetMidNight(_Msg[8]);
-                                decimal temp = (decimal)_Msg[9];
+                                decimal temp = _Msg[9];
                                 // Byte 9 is in half units: 15 gives 7.5.
                                 temp /= 2;
                                 frmTmr.SetPwrOnTime(temp);
@@ -819,7 +819,7 @@ namespace WindowsFormsApplication_AirSet
                             byte Addr_Lev_Timer = _Msg[7];
                             ushort Time_Interval;
                             byte dim_lev;
-                            Time_Interval = (ushort)_Msg[9];
+                            Time_Interval = _Msg[9];
                             Time_Interval <<= 8;
                             Time_Interval += _Msg[8];
                             dim_lev = _Msg[10];
@@ -828,7 +828,7 @@ namespace WindowsFormsApplication_AirSet
                             if (Addr_Lev_Timer >= 0x01 && Addr_Lev_Timer <= 14)
                             {
                                 CLO_DimTim[Addr_Lev_Timer - 1] = Time_Interval;
-                                CLO_DimLev[Addr_Lev_Timer - 1] = (decimal)dim_lev;
+                                CLO_DimLev[Addr_Lev_Timer - 1] = dim_lev;
                             }
                         }
                     }

@@ -534,9 +534,9 @@ namespace WindowsFormsApplication_AirSet
                     byte[] bdata = new byte[] { 0x55, 0x0A, 0x50, 0xFF, 0xFF, 0xFF, 0xF6, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
                     bdata[7] = TmrLoop;
                     // Point n takes index n-1, so both arrays need at least 14 entries.
-                    bdata[8] = (byte)(CLO_DimTim[(int)(TmrLoop - 1)]);
-                    bdata[9] = (byte)((ushort)(CLO_DimTim[(int)(TmrLoop - 1)]) >> 8);
-                    bdata[10] = (byte)((ushort)(CLO_DimLev[(int)(TmrLoop - 1)]));
+                    bdata[8] = (byte)(CLO_DimTim[TmrLoop - 1]);
+                    bdata[9] = (byte)(CLO_DimTim[TmrLoop - 1] >> 8);
+                    bdata[10] = (byte)((ushort)(CLO_DimLev[TmrLoop - 1]));
                     bdata[11] = CrcCheck.GetChecksum(bdata, 1, 11);
                     CBL_PRG.SendMessage(bdata, 12);
                     bStatus_USB_Write_In_Process++;

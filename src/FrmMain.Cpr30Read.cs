@@ -325,7 +325,7 @@ namespace WindowsFormsApplication_AirSet
                             // time word at i*4+2, filling bytes 0..27. The enable byte is at 0x1e.
                             for (byte i = 0; i < 7; i++)
                             {
-                                CLO_DimLev[i] = (decimal)NFC_CPR30.ReadWordFromBuf( (byte)(i*4) );
+                                CLO_DimLev[i] = NFC_CPR30.ReadWordFromBuf( (byte)(i*4) );
                                 CLO_DimTim[i] = NFC_CPR30.ReadWordFromBuf( (byte)(i * 4 + 2) );
                             }
                         }
@@ -347,7 +347,7 @@ namespace WindowsFormsApplication_AirSet
                         {
                             for (byte i = 0; i < 7; i++)
                             {
-                                CLO_DimLev[i+7] = (decimal)NFC_CPR30.ReadWordFromBuf((byte)(i * 4));
+                                CLO_DimLev[i+7] = NFC_CPR30.ReadWordFromBuf((byte)(i * 4));
                                 CLO_DimTim[i+7] = NFC_CPR30.ReadWordFromBuf((byte)(i * 4 + 2));
                             }
                         }
@@ -440,7 +440,7 @@ namespace WindowsFormsApplication_AirSet
                     // used, with 0xFF read as 0, and the larger one wins.
                     if ((0xFF == NFC_CPR30.ReadByteFromBuf(0x04)) && (0xFF == NFC_CPR30.ReadByteFromBuf(0x05)) && (NFC_CPR30.ReadByteFromBuf(0x06) == NFC_CPR30.ReadByteFromBuf(0x07)))
                     {
-                        pwr_on_time = (decimal)NFC_CPR30.ReadByteFromBuf(0x06);
+                        pwr_on_time = NFC_CPR30.ReadByteFromBuf(0x06);
                     }
                     else
                     {
@@ -464,11 +464,11 @@ namespace WindowsFormsApplication_AirSet
                         }
                         if (Hr_Cycle > Hr_Power_On)
                         {
-                            pwr_on_time = (decimal)Hr_Cycle;
+                            pwr_on_time = Hr_Cycle;
                         }
                         else
                         {
-                            pwr_on_time = (decimal)Hr_Power_On;
+                            pwr_on_time = Hr_Power_On;
                         }
                     }
                                                             
@@ -573,8 +573,8 @@ namespace WindowsFormsApplication_AirSet
                             // Light output is three bytes, 26..28, so its maximum is 16777215.
                             for (byte i = 26; i < 29; i++)
                             {
-                                Tmp32 = (uint)(Tmp32 << 8);
-                                Tmp32 = (uint)(Tmp32 | NFC_CPR30.ReadByteFromBuf(i));
+                                Tmp32 = Tmp32 << 8;
+                                Tmp32 = Tmp32 | NFC_CPR30.ReadByteFromBuf(i);
                             }
                             frmD4i.Show_LightOutput(Tmp32);
                             Tmp8 = NFC_CPR30.ReadByteFromBuf(29);

@@ -403,7 +403,7 @@ namespace WindowsFormsApplication_AirSet
                       
                         if (dimmode == 15)
                         {
-                            tbuf[index++] = (byte) (midNight);
+                            tbuf[index++] = midNight;
                         }
                     }
 
@@ -1068,7 +1068,7 @@ namespace WindowsFormsApplication_AirSet
                     var data = new byte[24];
                     for (byte i = 0; i < 24; i++)
                     {
-                        data[i] = (byte) (0x00);
+                        data[i] = 0x00;
                     }
                     // The text is cut at 24 bytes and padded with zeros. With a multi-byte code
                     // page the cut can split a character.
@@ -1174,7 +1174,7 @@ namespace WindowsFormsApplication_AirSet
                     var data = new byte[60];
                     for (byte i = 0; i < 60; i++)
                     {
-                        data[i] = (byte) (0x00);
+                        data[i] = 0x00;
                     }
                     var dataLen = tmpData.Length;
                     if (dataLen > 60)
@@ -1271,7 +1271,7 @@ namespace WindowsFormsApplication_AirSet
                     var data = new byte[60];
                     for (byte i = 0; i < 60; i++)
                     {
-                        data[i] = (byte) (0x00);
+                        data[i] = 0x00;
                     }
                     var dataLen = tmpData.Length;
                     if (dataLen > 60)

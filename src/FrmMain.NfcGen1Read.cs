@@ -205,7 +205,7 @@ namespace WindowsFormsApplication_AirSet
                                     // 12, 1000 gives 97.66 and then 98, and 512 gives 50.
                                     for (byte i = 0; i < 6; i++)
                                     {
-                                        double Temp_TsDimLev = (double)TsDimLev[i];
+                                        double Temp_TsDimLev = TsDimLev[i];
 
                                         Temp_TsDimLev = Temp_TsDimLev * 100;
                                         Temp_TsDimLev = Temp_TsDimLev / 1024;
@@ -223,9 +223,9 @@ namespace WindowsFormsApplication_AirSet
                                     {
                                         for (byte i = 0; i < 5; i++)
                                         {
-                                            double use5_temp_to_save = (double)TsDimTim[i];
-                                            use5_temp_to_save = use5_temp_to_save * 100;
-                                            TsDimTim[i] = use5_temp_to_save;
+                                            double Temp_TsDimTim = TsDimTim[i];
+                                            Temp_TsDimTim = Temp_TsDimTim * 100;
+                                            TsDimTim[i] = Temp_TsDimTim;
                                         }
                                     }
                                     
@@ -453,7 +453,7 @@ namespace WindowsFormsApplication_AirSet
 
                             // This is decimal division, so a stored 15 becomes 7.5 rather than 7.
                             decimalTemp1 = decimalTemp1 / 2;
-                            frmTmr.SetPwrOnTime((decimal)decimalTemp1);
+                            frmTmr.SetPwrOnTime(decimalTemp1);
                         }
                         else
                         {
@@ -554,8 +554,8 @@ namespace WindowsFormsApplication_AirSet
 
                                     for (byte i = 26; i < 29; i++)
                                     {
-                                        temp_value_32 = (UInt32)(temp_value_32 << 8);
-                                        temp_value_32 = (uint)(temp_value_32 | NFC_V1.g_aryAnswer[i]);
+                                        temp_value_32 = temp_value_32 << 8;
+                                        temp_value_32 = temp_value_32 | NFC_V1.g_aryAnswer[i];
 
                                     }
 

@@ -254,7 +254,7 @@ namespace WindowsFormsApplication_AirSet
                     {
                         // Levels go from percent to a 1024 full scale: 50 % gives 512 and 100 %
                         // gives 1024.
-                        double TsDimLev_Tmp = (double)TsDimLev[i];
+                        double TsDimLev_Tmp = TsDimLev[i];
                         TsDimLev_Tmp *= 1024;
                         TsDimLev_Tmp /= 100;
                         TsDimLev[i] = (ushort)TsDimLev_Tmp;
@@ -264,7 +264,7 @@ namespace WindowsFormsApplication_AirSet
                         // Only mode 14 divides its five times by 100, so 1500 becomes 15.
                         for (byte i = 0; i < 5; i++)
                         {
-                            double TsDimTim_Tmp = (double)TsDimTim[i];
+                            double TsDimTim_Tmp = TsDimTim[i];
                             TsDimTim_Tmp /= 100;
                             TsDimTim[i] = (ushort)TsDimTim_Tmp;
                         }
@@ -449,7 +449,7 @@ namespace WindowsFormsApplication_AirSet
                     // Fourteen levels go from percent to the 1024 scale, so 75 % gives 768.
                     for (byte i = 0; i < 14; i++)
                     {
-                        decimal CLO_DimLev_Tmp = (decimal)CLO_DimLev[i];
+                        decimal CLO_DimLev_Tmp = CLO_DimLev[i];
                         CLO_DimLev_Tmp *= 1024;
                         CLO_DimLev_Tmp /= 100;
                         CLO_DimLev[i] = CLO_DimLev_Tmp;   
@@ -474,8 +474,8 @@ namespace WindowsFormsApplication_AirSet
                     {
                         tbuf[i * 4] = (byte)((ushort)(CLO_DimLev[i]) >> 8);
                         tbuf[i * 4 + 1] = (byte)((ushort)(CLO_DimLev[i]));
-                        tbuf[i * 4 + 2] = (byte)((ushort)(CLO_DimTim[i]) >> 8);
-                        tbuf[i * 4 + 3] = (byte)((ushort)(CLO_DimTim[i]));
+                        tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i] >> 8);
+                        tbuf[i * 4 + 3] = (byte)(CLO_DimTim[i]);
                     }
                     if (true == Clo_Enable)
                     {tbuf[30] = 0xE0;}
@@ -519,8 +519,8 @@ namespace WindowsFormsApplication_AirSet
                         {
                             tbuf[i * 4] = (byte)((ushort)(CLO_DimLev[i + 7]) >> 8);
                             tbuf[i * 4 + 1] = (byte)((ushort)(CLO_DimLev[i + 7]));
-                            tbuf[i * 4 + 2] = (byte)((ushort)(CLO_DimTim[i + 7]) >> 8);
-                            tbuf[i * 4 + 3] = (byte)((ushort)(CLO_DimTim[i + 7]));
+                            tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i + 7] >> 8);
+                            tbuf[i * 4 + 3] = (byte)(CLO_DimTim[i + 7]);
                         }
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         write_need = false;
@@ -655,14 +655,14 @@ namespace WindowsFormsApplication_AirSet
                         tbuf[tbuf_l++] = frmDAL.Get_FadeTime();
                         // Bytes 8–11 are zeroed, bytes 12–27 and 29 stay 0xFF, and byte 28 holds
                         // the EOF value.
-                        tbuf[tbuf_l++] = (byte)0;
-                        tbuf[tbuf_l++] = (byte)0;
-                        tbuf[tbuf_l++] = (byte)0;
-                        tbuf[tbuf_l++] = (byte)0;
+                        tbuf[tbuf_l++] = 0;
+                        tbuf[tbuf_l++] = 0;
+                        tbuf[tbuf_l++] = 0;
+                        tbuf[tbuf_l++] = 0;
                         tbuf[28] = frmDAL.Get_EOF();
                         // Byte 30 holds 0x55 in the DALI and D4i blocks and is part of the
                         // comparison.
-                        tbuf[30] = (byte)0x55;
+                        tbuf[30] = 0x55;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         write_need = false;
                         if (0 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))
@@ -750,7 +750,7 @@ namespace WindowsFormsApplication_AirSet
                         tbuf[tbuf_l++] = (byte)(LightOutput >> 8);
                         tbuf[tbuf_l++] = (byte)(LightOutput);
                         tbuf[tbuf_l++] = CRI;
-                        tbuf[30] = (byte)0x55;
+                        tbuf[30] = 0x55;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         write_need = false;
                         if (0 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))
@@ -813,12 +813,12 @@ namespace WindowsFormsApplication_AirSet
                         // starts in 27–28 and BPS status in 29.
                         tbuf[tbuf_l++] = (byte)(CCT >> 8);
                         tbuf[tbuf_l++] = (byte)(CCT);
-                        tbuf[tbuf_l++] = (byte)(DisTyp);
+                        tbuf[tbuf_l++] = DisTyp;
                         for (byte i = 0; i < 24; i++) { tbuf[tbuf_l++] = Color_Str[i]; }
                         tbuf[tbuf_l++] = (byte)(Rated_Starts >> 8);
                         tbuf[tbuf_l++] = (byte)(Rated_Starts);
                         tbuf[tbuf_l++] = BPS_Sta;
-                        tbuf[30] = (byte)0x55;
+                        tbuf[30] = 0x55;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         write_need = false;
                         if (0 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))
@@ -870,8 +870,8 @@ namespace WindowsFormsApplication_AirSet
                     {
                         bool write_need = false;
                         for (byte i = 0; i < tbuf.Length; i++) { tbuf[i] = 0xff; }
-                        for (byte i = 0; i < 30; i++) { tbuf[i] = (byte)(id_Str[i]); }
-                        tbuf[30] = (byte)0x55;
+                        for (byte i = 0; i < 30; i++) { tbuf[i] = id_Str[i]; }
+                        tbuf[30] = 0x55;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         write_need = false;
                         if (0 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))
@@ -921,8 +921,8 @@ namespace WindowsFormsApplication_AirSet
                         bool write_need = false;
                         for (byte i = 0; i < tbuf.Length; i++) { tbuf[i] = 0xff; }
                         // These are bytes 30–59 of the encoded ID string.
-                        for (byte i = 0; i < 30; i++) { tbuf[i] = (byte)(id_Str[i + 30]); }
-                        tbuf[30] = (byte)0x55;
+                        for (byte i = 0; i < 30; i++) { tbuf[i] = id_Str[i + 30]; }
+                        tbuf[30] = 0x55;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         write_need = false;
                         if (0 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))

@@ -163,7 +163,7 @@ namespace WindowsFormsApplication_AirSet
                         ushort L_High = (ushort)((NFC_V2.ReadBuffer[8] << 8) + NFC_V2.ReadBuffer[9]);
                         // Bytes 10-11 give the low level and bytes 8-9 the high level, both
                         // divided by 100. Example: 0x03, 0xE8 = 1000 gives 10.00.
-                        double L_Low  = (ushort)((NFC_V2.ReadBuffer[10] << 8) + NFC_V2.ReadBuffer[11]);
+                        double L_Low  = (NFC_V2.ReadBuffer[10] << 8) + NFC_V2.ReadBuffer[11];
                         L_Low /= 100;
                         frmHome.SetDimOff_L(L_Low);
                         // L_Low is reused for the high level, so SetDimOff_L must be called before
@@ -579,7 +579,7 @@ namespace WindowsFormsApplication_AirSet
                         // 11 = x.
                         if ((255 == NFC_V2.ReadBuffer[8]) && (255 == NFC_V2.ReadBuffer[9]) && (NFC_V2.ReadBuffer[10] == NFC_V2.ReadBuffer[11]))
                         {
-                            pwr_on_time = (decimal)NFC_V2.ReadBuffer[10];
+                            pwr_on_time = NFC_V2.ReadBuffer[10];
                         }
                         else
                         {
@@ -615,11 +615,11 @@ namespace WindowsFormsApplication_AirSet
 
                             if (Hr_Cycle > Hr_Power_On)
                             {
-                                pwr_on_time = (decimal)Hr_Cycle;
+                                pwr_on_time = Hr_Cycle;
                             }
                             else
                             {
-                                pwr_on_time = (decimal)Hr_Power_On;
+                                pwr_on_time = Hr_Power_On;
                             }
                         }
                         // The result is in halves. Example: 9 gives 4.5.
@@ -845,7 +845,7 @@ namespace WindowsFormsApplication_AirSet
                             frmD4i.Show_CCT(u16Val);
                             // Disturbance Type
                             u8Val = NFC_V2.ReadBuffer[2];
-                            frmD4i.Show_DisTyp((byte)u8Val);
+                            frmD4i.Show_DisTyp(u8Val);
                             string str;
                             // Color
                             str = null;
@@ -877,10 +877,10 @@ namespace WindowsFormsApplication_AirSet
                                 u16Val <<= 8;
                                 u16Val |= NFC_V2.ReadBuffer[i];
                             }
-                            frmD4i.Show_Rated_Starts((ushort)u16Val);
+                            frmD4i.Show_Rated_Starts(u16Val);
                             // B.P.S status 
                             u8Val = NFC_V2.ReadBuffer[29];
-                            frmD4i.Show_BPS_Sta((byte)u8Val);
+                            frmD4i.Show_BPS_Sta(u8Val);
                             label_STATUS.Text = str_Reading + "85%";
                         }
                     }

@@ -119,10 +119,10 @@ namespace WindowsFormsApplication_AirSet
 					frmTmr.GetConfig(dimMode, ref TsDimLev, ref TsDimTim, ref TsSlewRate);
 					for (byte i = 0; i < 6; i = (byte)(i + 1))
 					{
-						double level = (double)TsDimLev[(int)i];
+						double level = TsDimLev[i];
 						level *= 1024.0;
 						level /= 100.0;
-						TsDimLev[(int)i] = (ushort)level;
+						TsDimLev[i] = (ushort)level;
 					}
 					// Mode 14 stores only the first five times divided by 100, so 3600 becomes 36.
 					if (dimMode == 14)
@@ -130,9 +130,9 @@ namespace WindowsFormsApplication_AirSet
 						byte i = 0;
 						while (i < 5)
 						{
-							double time = (double)TsDimTim[(int)i];
+							double time = TsDimTim[i];
 							time /= 100.0;
-							TsDimTim[(int)i] = (ushort)time;
+							TsDimTim[i] = (ushort)time;
 							i += 1;
 						}
 					}
@@ -162,27 +162,27 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[index++] = byte.MaxValue;
 					// Level/time pairs alternate big-endian: six levels, five times, then the slew
 					// rate at bytes 26-27. Only mode 15 adds the midnight byte at 28.
-					this.tbuf[index++] = (byte)((int)TsDimLev[0] >> 8);
+					this.tbuf[index++] = (byte)(TsDimLev[0] >> 8);
 					this.tbuf[index++] = (byte)TsDimLev[0];
 					this.tbuf[index++] = (byte)((int)TsDimTim[0] >> 8);
 					this.tbuf[index++] = (byte)TsDimTim[0];
-					this.tbuf[index++] = (byte)((int)TsDimLev[1] >> 8);
+					this.tbuf[index++] = (byte)(TsDimLev[1] >> 8);
 					this.tbuf[index++] = (byte)TsDimLev[1];
 					this.tbuf[index++] = (byte)((int)TsDimTim[1] >> 8);
 					this.tbuf[index++] = (byte)TsDimTim[1];
-					this.tbuf[index++] = (byte)((int)TsDimLev[2] >> 8);
+					this.tbuf[index++] = (byte)(TsDimLev[2] >> 8);
 					this.tbuf[index++] = (byte)TsDimLev[2];
 					this.tbuf[index++] = (byte)((int)TsDimTim[2] >> 8);
 					this.tbuf[index++] = (byte)TsDimTim[2];
-					this.tbuf[index++] = (byte)((int)TsDimLev[3] >> 8);
+					this.tbuf[index++] = (byte)(TsDimLev[3] >> 8);
 					this.tbuf[index++] = (byte)TsDimLev[3];
 					this.tbuf[index++] = (byte)((int)TsDimTim[3] >> 8);
 					this.tbuf[index++] = (byte)TsDimTim[3];
-					this.tbuf[index++] = (byte)((int)TsDimLev[4] >> 8);
+					this.tbuf[index++] = (byte)(TsDimLev[4] >> 8);
 					this.tbuf[index++] = (byte)TsDimLev[4];
 					this.tbuf[index++] = (byte)((int)TsDimTim[4] >> 8);
 					this.tbuf[index++] = (byte)TsDimTim[4];
-					this.tbuf[index++] = (byte)((int)TsDimLev[5] >> 8);
+					this.tbuf[index++] = (byte)(TsDimLev[5] >> 8);
 					this.tbuf[index++] = (byte)TsDimLev[5];
 					this.tbuf[index++] = (byte)(TsSlewRate >> 8);
 					this.tbuf[index++] = (byte)TsSlewRate;
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication_AirSet
 				}
 				// Every 32-byte record ends with a checksum over bytes 0-30 in byte 31. It is sent
 				// as eight 4-byte blocks, so this one fills blocks 32-39.
-				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 				this.wr_block_start = 32;
 				this.wr_block_end = 39;
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication_AirSet
 					// at 0-3. Eight shifts use up exactly the 32 bytes.
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -261,7 +261,7 @@ namespace WindowsFormsApplication_AirSet
 				}
 				for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)i] = byte.MaxValue;
+					this.tbuf[i] = byte.MaxValue;
 				}
 				byte index = 0;
 				this.tbuf[index++] = (byte)(ntc_Point_1_Val >> 8);
@@ -287,7 +287,7 @@ namespace WindowsFormsApplication_AirSet
 				{
 					this.tbuf[index++] = 224;
 				}
-				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 				this.wr_block_start = 40;
 				this.wr_block_end = 47;
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -308,7 +308,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -329,39 +329,39 @@ namespace WindowsFormsApplication_AirSet
 					byte i = 0;
 					while (i < 14)
 					{
-						decimal level = CLO_DimLev[(int)i];
+						decimal level = CLO_DimLev[i];
 						level *= 1024;
 						level /= 100;
-						CLO_DimLev[(int)i] = level;
+						CLO_DimLev[i] = level;
 						i += 1;
 					}
 					for (i = 1; i < 13; i = (byte)(i + 1))
 					{
-						if (CLO_DimTim[(int)i] > 50)
+						if (CLO_DimTim[i] > 50)
 						{
-							CLO_DimTim[(int)i] = 50;
+							CLO_DimTim[i] = 50;
 						}
-						CLO_DimTim[(int)i] *= 1000;
+						CLO_DimTim[i] *= 1000;
 					}
 				}
 				for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)i] = byte.MaxValue;
+					this.tbuf[i] = byte.MaxValue;
 				}
 				// Entries 0-6 go to blocks 48-55 as big-endian level/time pairs. Byte 30 is 224
 				// only when CLO is enabled.
 				for (byte i = 0; i < 7; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)(i * 4)] = (byte)((ushort)CLO_DimLev[(int)i] >> 8);
-					this.tbuf[(int)(i * 4 + 1)] = (byte)(ushort)CLO_DimLev[(int)i];
-					this.tbuf[(int)(i * 4 + 2)] = (byte)(CLO_DimTim[(int)i] >> 8);
-					this.tbuf[(int)(i * 4 + 3)] = (byte)CLO_DimTim[(int)i];
+					this.tbuf[i * 4] = (byte)((ushort)CLO_DimLev[i] >> 8);
+					this.tbuf[i * 4 + 1] = (byte)(ushort)CLO_DimLev[i];
+					this.tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i] >> 8);
+					this.tbuf[i * 4 + 3] = (byte)CLO_DimTim[i];
 				}
 				if (CLO_Ena)
 				{
 					this.tbuf[30] = 224;
 				}
-				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 				this.wr_block_start = 48;
 				this.wr_block_end = 55;
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -383,7 +383,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -396,17 +396,17 @@ namespace WindowsFormsApplication_AirSet
 			{
 				for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)i] = byte.MaxValue;
+					this.tbuf[i] = byte.MaxValue;
 				}
 				// Entries 7-13 go to blocks 56-63. This record has no enable byte.
 				for (byte i = 0; i < 7; i = (byte)(i + 1))
 				{
-					this.tbuf[(int)(i * 4)] = (byte)((ushort)CLO_DimLev[(int)(i + 7)] >> 8);
-					this.tbuf[(int)(i * 4 + 1)] = (byte)(ushort)CLO_DimLev[(int)(i + 7)];
-					this.tbuf[(int)(i * 4 + 2)] = (byte)(CLO_DimTim[(int)(i + 7)] >> 8);
-					this.tbuf[(int)(i * 4 + 3)] = (byte)CLO_DimTim[(int)(i + 7)];
+					this.tbuf[i * 4] = (byte)((ushort)CLO_DimLev[i + 7] >> 8);
+					this.tbuf[i * 4 + 1] = (byte)(ushort)CLO_DimLev[i + 7];
+					this.tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i + 7] >> 8);
+					this.tbuf[i * 4 + 3] = (byte)CLO_DimTim[i + 7];
 				}
-				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+				this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 				this.wr_block_start = 56;
 				this.wr_block_end = 63;
 				this.bStatus_NFC_Write_In_Process += 1;
@@ -428,7 +428,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -544,7 +544,7 @@ namespace WindowsFormsApplication_AirSet
 					byte rated_Temp = frmD4i.Get_Rated_Temp();
 					for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = byte.MaxValue;
+						this.tbuf[i] = byte.MaxValue;
 					}
 					// GTIN keeps only its low 48 bits. The ID number is 8 bytes and light output 3
 					// bytes, all big-endian.
@@ -580,7 +580,7 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[29] = cri;
 					// 85 in byte 30 is the marker every D4i and DALI record carries.
 					this.tbuf[30] = 85;
-					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 					this.wr_block_start = 88;
 					this.wr_block_end = 95;
 				}
@@ -610,7 +610,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -640,13 +640,13 @@ namespace WindowsFormsApplication_AirSet
 					{
 						for (byte i = 0; i < colorBytes.Length; i = (byte)(i + 1))
 						{
-							colorBytes[(int)i] = 0;
+							colorBytes[i] = 0;
 						}
 					}
 					byte[] colorField = new byte[24];
 					for (byte i = 0; i < 24; i = (byte)(i + 1))
 					{
-						colorField[(int)i] = 0;
+						colorField[i] = 0;
 					}
 					// The colour is cut to 24 bytes. Shorter text is zero-padded, not 0xFF.
 					int length = colorBytes.Length;
@@ -656,24 +656,24 @@ namespace WindowsFormsApplication_AirSet
 					}
 					for (byte i = 0; i < length; i = (byte)(i + 1))
 					{
-						colorField[(int)i] = colorBytes[(int)i];
+						colorField[i] = colorBytes[i];
 					}
 					for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = byte.MaxValue;
+						this.tbuf[i] = byte.MaxValue;
 					}
 					this.tbuf[0] = (byte)(cct >> 8);
 					this.tbuf[1] = (byte)cct;
 					this.tbuf[2] = disTyp;
 					for (byte i = 0; i < 24; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)(i + 3)] = colorField[(int)i];
+						this.tbuf[i + 3] = colorField[i];
 					}
 					this.tbuf[27] = (byte)(rated_Starts >> 8);
 					this.tbuf[28] = (byte)rated_Starts;
 					this.tbuf[29] = BPS_Sta;
 					this.tbuf[30] = 85;
-					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 					this.wr_block_start = 104;
 					this.wr_block_end = 111;
 				}
@@ -701,7 +701,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -727,13 +727,13 @@ namespace WindowsFormsApplication_AirSet
 					{
 						for (byte i = 0; i < idBytes.Length; i = (byte)(i + 1))
 						{
-							idBytes[(int)i] = 0;
+							idBytes[i] = 0;
 						}
 					}
 					byte[] idField = new byte[60];
 					for (byte i = 0; i < 60; i = (byte)(i + 1))
 					{
-						idField[(int)i] = 0;
+						idField[i] = 0;
 					}
 					int length = idBytes.Length;
 					if (length > 60)
@@ -742,18 +742,18 @@ namespace WindowsFormsApplication_AirSet
 					}
 					for (byte i = 0; i < length; i = (byte)(i + 1))
 					{
-						idField[(int)i] = idBytes[(int)i];
+						idField[i] = idBytes[i];
 					}
 					for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = byte.MaxValue;
+						this.tbuf[i] = byte.MaxValue;
 					}
 					for (byte i = 0; i < 30; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = idField[(int)i];
+						this.tbuf[i] = idField[i];
 					}
 					this.tbuf[30] = 85;
-					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 					this.wr_block_start = 112;
 					this.wr_block_end = 119;
 				}
@@ -781,7 +781,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -804,13 +804,13 @@ namespace WindowsFormsApplication_AirSet
 					{
 						for (byte i = 0; i < idBytes.Length; i = (byte)(i + 1))
 						{
-							idBytes[(int)i] = 0;
+							idBytes[i] = 0;
 						}
 					}
 					byte[] idField = new byte[60];
 					for (byte i = 0; i < 60; i = (byte)(i + 1))
 					{
-						idField[(int)i] = 0;
+						idField[i] = 0;
 					}
 					int length = idBytes.Length;
 					if (length > 60)
@@ -819,18 +819,18 @@ namespace WindowsFormsApplication_AirSet
 					}
 					for (byte i = 0; i < length; i = (byte)(i + 1))
 					{
-						idField[(int)i] = idBytes[(int)i];
+						idField[i] = idBytes[i];
 					}
 					for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = byte.MaxValue;
+						this.tbuf[i] = byte.MaxValue;
 					}
 					for (byte i = 0; i < 30; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = idField[(int)(i + 30)];
+						this.tbuf[i] = idField[i + 30];
 					}
 					this.tbuf[30] = 85;
-					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 					this.wr_block_start = 120;
 					this.wr_block_end = 127;
 				}
@@ -858,7 +858,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;
@@ -875,7 +875,7 @@ namespace WindowsFormsApplication_AirSet
 				{
 					for (byte i = 0; i < this.tbuf.Length; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = byte.MaxValue;
+						this.tbuf[i] = byte.MaxValue;
 					}
 					this.tbuf[0] = frmDAL.Get_ShortAddr();
 					this.tbuf[1] = frmDAL.Get_DimmCurve();
@@ -891,7 +891,7 @@ namespace WindowsFormsApplication_AirSet
 					this.tbuf[11] = 0;
 					this.tbuf[28] = frmDAL.Get_EOF();
 					this.tbuf[30] = 85;
-					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0U, 31U);
+					this.tbuf[31] = CrcCheck.GetChecksum(this.tbuf, 0, 31);
 					this.wr_block_start = 72;
 					this.wr_block_end = 79;
 				}
@@ -919,7 +919,7 @@ namespace WindowsFormsApplication_AirSet
 					this.NFC_V2.offline_write_singal_block(this.wr_block_start, this.tbuf);
 					for (byte i = 0; i < 28; i = (byte)(i + 1))
 					{
-						this.tbuf[(int)i] = this.tbuf[(int)(i + 4)];
+						this.tbuf[i] = this.tbuf[i + 4];
 					}
 					this.wr_block_start += 1;
 					this.tmr_nfc_v2_offline_save.Interval = 100;

@@ -211,13 +211,13 @@ namespace WindowsFormsApplication_AirSet
                         ushort iout_min;
 
                         // Big-endian: bytes 0x01 and 0xF4 give 500.
-                        iout_max = (ushort)(NFC_V2.ReadBuffer[0x00]);
+                        iout_max = NFC_V2.ReadBuffer[0x00];
                         iout_max <<= 8;
-                        iout_max += (ushort)(NFC_V2.ReadBuffer[0x01]);
+                        iout_max += NFC_V2.ReadBuffer[0x01];
 
-                        iout_min = (ushort)(NFC_V2.ReadBuffer[0x02]);
+                        iout_min = NFC_V2.ReadBuffer[0x02];
                         iout_min <<= 8;
-                        iout_min += (ushort)(NFC_V2.ReadBuffer[0x03]);
+                        iout_min += NFC_V2.ReadBuffer[0x03];
 
                         frmHome.SetIoutRang(iout_max, iout_min);
 
@@ -563,8 +563,8 @@ namespace WindowsFormsApplication_AirSet
                     tbuf[i++] = (Byte)(OTP_Ntc_T4 >> 8);
                     tbuf[i++] = (Byte)(OTP_Ntc_T4);
 
-                    tbuf[i++] = (Byte)(OTP_Lv_Copy);
-                    tbuf[i++] = (Byte)(OTP_Lv);
+                    tbuf[i++] = OTP_Lv_Copy;
+                    tbuf[i++] = OTP_Lv;
 
                     // Byte 18 follows the 8 words and 2 bytes above. It is 0xE0 only when
                     // protection is enabled and stays 0xFF otherwise.

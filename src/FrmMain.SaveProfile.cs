@@ -194,12 +194,11 @@ namespace WindowsFormsApplication_AirSet
                                 {
                                     foreach (Control ctrl in control.Controls)
                                     {
-                                        String tmDim_str = ctrl.Name;
                                         // A control whose name matches a case must be a
                                         // NumericUpDown, or the cast throws InvalidCastException.
                                         // If a named control is not found, its element stays empty
                                         // and is saved as an empty element.
-                                        switch (tmDim_str)
+                                        switch (ctrl.Name)
                                         {
                                             case "TmDim_Lev1":
                                                 // Value is a decimal and ToString uses the current
@@ -256,8 +255,7 @@ namespace WindowsFormsApplication_AirSet
                                 {
                                     foreach (Control ctrl in control.Controls)
                                     {
-                                        String tmDim_str = ctrl.Name;
-                                        switch (tmDim_str)
+                                        switch (ctrl.Name)
                                         {
                                             case "TmDim_Lev1_Pcnt":
                                                 elem_tmrdim_cl_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
@@ -309,8 +307,7 @@ namespace WindowsFormsApplication_AirSet
                                 {
                                     foreach (Control ctrl in control.Controls)
                                     {
-                                        String tmDim_str = ctrl.Name;
-                                        switch (tmDim_str)
+                                        switch (ctrl.Name)
                                         {
                                             case "TmDim_Lev1_Mid":
                                                 elem_tmrdim_cl_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();
@@ -497,8 +494,7 @@ namespace WindowsFormsApplication_AirSet
                                     // or the cast throws InvalidCastException.
                                     foreach (Control ctrl in control.Controls)
                                     {
-                                        String clo_str = ctrl.Name;
-                                        switch (clo_str)
+                                        switch (ctrl.Name)
                                         {
                                             case "CLO_C01":
                                                 elem_clo_cl_01.InnerText = ((NumericUpDown)ctrl).Value.ToString();

@@ -497,8 +497,7 @@ namespace WindowsFormsApplication_AirSet
                             // read "1.5".
                             Byte ch1 = NFC_V2.ReadBuffer[0];
                             Byte ch2 = NFC_V2.ReadBuffer[1];
-                            string str = ch1.ToString("D1") + "." + ch2.ToString("D1");
-                            label_STATUS.Text = "NFC Programmer Gen2: " + str;
+                            label_STATUS.Text = "NFC Programmer Gen2: " + ch1.ToString("D1") + "." + ch2.ToString("D1");
                             return;
                    }
                         // No reply yet: as on the cable, the query is sent again after 1000 ms.
@@ -530,8 +529,7 @@ namespace WindowsFormsApplication_AirSet
                         Byte ch2 = buf[8];
                         Byte ch3 = buf[9];
 
-                        string str = str_Prg_Rev + ch1.ToString("D1") + "." + ch2.ToString("D1") + "." + ch3.ToString("D1");
-                        label_STATUS.Text = str;
+                        label_STATUS.Text = str_Prg_Rev + ch1.ToString("D1") + "." + ch2.ToString("D1") + "." + ch3.ToString("D1");
                         tmr_Connect.Stop();
                         return;
                     }
