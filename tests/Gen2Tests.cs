@@ -14,8 +14,8 @@ namespace WindowsFormsApplication_AirSet.Tests
     /// </summary>
     public class Gen2Tests
     {
-        const string ReadOK = "Read LED driver parameters OK";
-        const string WriteOK = "Parameters set up and verify OK";
+        const string ReadOk = "Read LED driver parameters OK";
+        const string WriteOk = "Parameters set up and verify OK";
 
         static App Start()
         {
@@ -28,7 +28,7 @@ namespace WindowsFormsApplication_AirSet.Tests
         static void ReadAndStop(App app)
         {
             app.Click("tBtn_Read");
-            Assert.True(App.WaitFor(() => app.Status == ReadOK));
+            Assert.True(App.WaitFor(() => app.Status == ReadOk));
             app.Click("tBtn_Read");
             Assert.True(App.WaitFor(() => app.Field<ToolStripButton>("tBtn_Write").Enabled));
         }
@@ -37,7 +37,7 @@ namespace WindowsFormsApplication_AirSet.Tests
         static void WriteAndStop(App app)
         {
             app.Click("tBtn_Write");
-            Assert.True(App.WaitFor(() => app.Status == WriteOK));
+            Assert.True(App.WaitFor(() => app.Status == WriteOk));
             app.Click("tBtn_Write");
             Assert.True(App.WaitFor(() => app.Field<ToolStripButton>("tBtn_Read").Enabled));
         }
@@ -180,7 +180,7 @@ namespace WindowsFormsApplication_AirSet.Tests
                 Assert.Equal("07 08 0A FF", app.Entry("offline 20"));
                 Assert.Equal("01 9A 00 E6", app.Entry("offline 12"));
                 // OTP, CLO, DALI and D4i as read into the pages.
-                foreach (int block in Enumerable.Range(0x28, 0x18).Concat(Enumerable.Range(0x28, 0x18)).Concat(Enumerable.Range(0x48, 8)).Concat(Enumerable.Range(0x58, 8)).Concat(Enumerable.Range(0x68, 0x18)))
+                foreach (int block in Enumerable.Range(0x28, 0x18).Concat(Enumerable.Range(0x48, 8)).Concat(Enumerable.Range(0x58, 8)).Concat(Enumerable.Range(0x68, 0x18)))
                 {
                     Assert.Equal(app.Entry("tag " + block.ToString("X2")), app.Entry("offline " + block.ToString("X2")));
                 }
@@ -199,7 +199,7 @@ namespace WindowsFormsApplication_AirSet.Tests
 
                 // The round still ends OK; the OTP switch is left off although the driver has it
                 // on, while the records around it are filled.
-                Assert.Equal(ReadOK, app.Status);
+                Assert.Equal(ReadOk, app.Status);
                 FormHome home = app.Field<FormHome>("frmHome");
                 Assert.False(home.GetLampOTPEna());
                 Assert.Equal(1750, home.GetIoutSet());
@@ -213,11 +213,11 @@ namespace WindowsFormsApplication_AirSet.Tests
             using (App app = Start())
             {
                 app.Click("tBtn_Read");
-                Assert.True(App.WaitFor(() => app.Status == ReadOK));
+                Assert.True(App.WaitFor(() => app.Status == ReadOk));
                 // Byte 31 of the first CLO record (blocks 0x30-0x37) spoiled for the next rounds.
                 Gen1Tests.Spoil(app, 0x30);
-                Assert.True(App.WaitFor(() => app.Status != ReadOK));
-                Assert.True(App.WaitFor(() => app.Status == ReadOK));
+                Assert.True(App.WaitFor(() => app.Status != ReadOk));
+                Assert.True(App.WaitFor(() => app.Status == ReadOk));
                 app.Click("tBtn_Read");
                 Assert.True(App.WaitFor(() => app.Field<ToolStripButton>("tBtn_Write").Enabled));
 
