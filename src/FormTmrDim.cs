@@ -987,7 +987,7 @@ namespace WindowsFormsApplication_AirSet
                 string str_Starttime = "15:00";
 
                 chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Title = "Time";
-                this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Minimum = DateTime.Parse(str_Starttime).ToOADate(); ;
+                this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Minimum = DateTime.Parse(str_Starttime).ToOADate();
                 this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Maximum = DateTime.Parse(str_Starttime).AddHours(16).ToOADate();
                 this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.Interval = 2;
                 this.chart_TmrDim.ChartAreas["ChartArea1"].AxisX.IntervalType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Hours;

@@ -778,7 +778,7 @@ namespace WindowsFormsApplication_AirSet
                     for (i = 0; i < 14; i++)
                     {
                         // Every level is halved: a raw 150 becomes 75.
-                        CLO_DimLev[i] = CLO_DimLev[i] /= 2;
+                        CLO_DimLev[i] /= 2;
                     }
                     // Times go from ms to s starting at element 1, so 30000 becomes 30. Element 0
                     // keeps its raw value.

@@ -94,7 +94,7 @@ namespace WindowsFormsApplication_AirSet
                     // bytes 0–30 in byte 31 to meet that rule.
                     if (0 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))
                     {
-                        String Model_Str = null; ;
+                        String Model_Str = null;
                         // Every byte of the answer, checksum byte included, becomes one char by
                         // its code. Model_Str starts null, and concatenating onto null yields just
                         // the appended text.
