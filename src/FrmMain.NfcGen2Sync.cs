@@ -78,7 +78,7 @@ namespace WindowsFormsApplication_AirSet
 					}
 					double DimOFF_L = frmHome.GetDimOff_L();
 					double DimOFF_H = frmHome.GetDimOff_H();
-					// The stored values are hundredths. The high DimOFF_L is raised to at least low +
+					// The stored values are hundredths. The high value is raised to at least low +
 					// 20 and written back so the form shows it. Example: low 0.5 and high 0.6 give
 					// 50 and 60, so high becomes 70 and the form shows 0.7.
 					DimOFF_L = Math.Round(DimOFF_L * 100);
